@@ -1,0 +1,194 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Linq;
+using System.Net.Mail;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+namespace OrienteeringStation
+{
+    public partial class EditSettings : Form
+    {
+        private int ID;
+
+        private string KPS = "";
+
+        private readonly bool Status;
+
+        public EditSettings(bool mess)
+        {
+            InitializeComponent();
+            Status = mess;
+        }
+
+        private void OK_Click(object sender, EventArgs e)
+        {
+            Complite();
+        }
+
+        private void Complite()
+        {
+            try
+            {
+                var mdi = Owner as StartForm;
+                var arr = richTextBox1.Text.Split(',');
+                var vs = "";
+                if (Status)
+                {
+                    if (mdi.dataGridView3.Columns.Count - 2 < arr.Count())
+                    {
+                        for (var i = mdi.dataGridView3.Columns.Count - 1; i <= arr.Count(); i++)
+                        {
+                            mdi.command.CommandText = "ALTER TABLE settings ADD KP" + i.ToString() + " TEXT NULL;";
+                            mdi.command.ExecuteNonQuery();
+                        }
+
+                        mdi.loadData3();
+                    }
+
+                    mdi.command.Parameters.Clear();
+                    for (var i = 0; i < arr.Count(); i++)
+                    {
+                        vs = vs + ", KP" + (i + 1).ToString() + "= @kp" + (i + 1).ToString();
+                        mdi.command.Parameters.AddWithValue("@kp" + (i + 1).ToString(), arr[i]);
+                    }
+
+                    for (var i = arr.Count(); i < mdi.dataGridView3.Columns.Count - 2; i++)
+                        vs = vs + ", KP" + (i + 1).ToString() + "= ''";
+
+
+                    mdi.command.CommandText = "UPDATE settings SET COMMAND = @command " + vs + " WHERE Id = " +
+                                              ID.ToString() + ";";
+                    mdi.command.Parameters.AddWithValue("@command", textBox1.Text);
+                    mdi.command.ExecuteNonQuery();
+                    mdi.command.Parameters.Clear();
+                }
+                else if (textBox2.Visible)
+                {
+                    mdi.command.Parameters.Clear();
+                    mdi.command.CommandText = "UPDATE settings SET COMMAND = @command WHERE Id = " +
+                                              ID.ToString() + ";";
+                    mdi.command.Parameters.AddWithValue("@command", textBox2.Text);
+                    mdi.command.ExecuteNonQuery();
+                    mdi.command.Parameters.Clear();
+                }
+                else if (maskedTextBox1.Visible)
+                {
+                    mdi.command.Parameters.Clear();
+                    mdi.command.CommandText = "UPDATE settings SET " + KPS + " = @value WHERE Id = " +
+                                              ID.ToString() + ";";
+                    mdi.command.Parameters.AddWithValue("@value", maskedTextBox1.Text);
+                    mdi.command.ExecuteNonQuery();
+                    mdi.command.Parameters.Clear();
+                }
+
+                mdi.loadData3();
+                Close();
+            }
+            catch
+            {
+            }
+        }
+
+        private void Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void richTextBox1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            var ch = new ClassGraphics();
+            ch.RenderKP(sender, e);
+        }
+
+        private void richTextBox1_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) Complite();
+
+            var ch = new ClassGraphics();
+            ch.RenderKP(sender);
+        }
+
+        private void richTextBox1_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (richTextBox1.Text == "") richTextBox1.Select(0, 0);
+        }
+
+        private void EditSettings_Shown(object sender, EventArgs e)
+        {
+            try
+            {
+                var mdi = Owner as StartForm;
+                var indeks = mdi.dataGridView3.SelectedCells[0].RowIndex;
+                ID = int.Parse(mdi.dataGridView3.Rows[indeks].Cells["id"].Value.ToString());
+
+                if (Status)
+                {
+                    textBox1.Text = mdi.dataGridView3.Rows[indeks].Cells["COMMAND"].Value.ToString();
+                    for (var i = 0; i < mdi.dataGridView3.ColumnCount - 2; i++)
+                    {
+                        if (mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString() == "") break;
+
+                        if (i == 0)
+                        {
+                            var a = mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
+                            if (a.Length < 2)
+                                richTextBox1.Text = 0.ToString() + a;
+                            else
+                                richTextBox1.Text = a;
+                        }
+                        else
+                        {
+                            var a = mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
+                            richTextBox1.Mask += "\\,00";
+                            if (a.Length < 2)
+                                richTextBox1.Text += 0.ToString() + a;
+                            else
+                                richTextBox1.Text += a;
+                        }
+                    }
+
+                    textBox1.Select(textBox1.Text.Length, 0);
+                }
+                else
+                {
+                    richTextBox1.Visible = false;
+                    textBox1.Visible = false;
+                    label1.Visible = false;
+                    Size = new Size(230, 155);
+
+                    if (mdi.dataGridView3.SelectedCells[0].ColumnIndex != 1)
+                    {
+                        label2.Text = "KP:";
+                        maskedTextBox1.Visible = true;
+                        KPS = mdi.dataGridView3.Columns[mdi.dataGridView3.SelectedCells[0].ColumnIndex].HeaderText.ToString();
+                        maskedTextBox1.Text = mdi.dataGridView3.Rows[indeks].Cells[mdi.dataGridView3.SelectedCells[0].ColumnIndex]
+                            .Value.ToString();
+                        maskedTextBox1.Focus();
+                        maskedTextBox1.Select(maskedTextBox1.Text.Length, 0);
+                    }
+                    else
+                    {
+                        textBox2.Visible = true;
+                        textBox2.Text = mdi.dataGridView3.Rows[indeks].Cells[mdi.dataGridView3.SelectedCells[0].ColumnIndex].Value
+                            .ToString();
+                        textBox2.Focus();
+                        textBox2.Select(textBox2.Text.Length, 0);
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void maskedTextBox1_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) Complite();
+        }
+    }
+}
