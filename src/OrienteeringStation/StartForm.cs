@@ -868,6 +868,42 @@ namespace OrienteeringStation
             Properties.Settings.Default.Save();
         }
 
+        private void LoadSplitContainer()
+        {
+            LoadSplitterDistance(splitContainerResult, Properties.Settings.Default.splitContainerResult);
+            LoadSplitterDistance(splitContainerUser, Properties.Settings.Default.splitContainerUser);
+            LoadSplitterDistance(splitContainerDistaince, Properties.Settings.Default.splitContainerDistaince);
+        }
+
+        private void LoadSplitterDistance(SplitContainer container, int distance)
+        {
+            int max = container.Width - container.SplitterWidth - container.Panel2MinSize;
+            if (distance >= container.Panel1MinSize)
+            {
+                container.SplitterDistance = Math.Min(distance, max);
+            }
+        }
+
+        private void ClassResaultRender()
+        {
+            string selected = CLASSRESULT.Text;
+            CLASSRESULT.Items.Clear();
+            CLASSRESULT.Items.Add("все");
+            command.CommandText = "SELECT COMMAND FROM settings;";
+            SQLiteDataAdapter groupsAdapter = new SQLiteDataAdapter(command);
+            DataSet groups = new DataSet();
+            groupsAdapter.Fill(groups, "settings");
+            for (int i = 0; i < groups.Tables["settings"].Rows.Count; i++)
+            {
+                string group = groups.Tables["settings"].Rows[i]["COMMAND"].ToString();
+                if (!CLASSRESULT.Items.Contains(group))
+                {
+                    CLASSRESULT.Items.Add(group);
+                }
+            }
+            CLASSRESULT.SelectedIndex = Math.Max(CLASSRESULT.Items.IndexOf(selected), 0);
+        }
+
         private void информацияОбУчаникахToolStripMenuItem_Click(object sender, EventArgs e)
         {
             

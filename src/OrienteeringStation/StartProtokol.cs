@@ -244,6 +244,10 @@ public partial class StartForm : Form
 
     }
 
+    private void ExportLich(Excel.Worksheet xlWsh, Excel.Application ObjExcel)
+    {
+    }
+
 
 
 }

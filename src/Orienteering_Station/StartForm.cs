@@ -459,7 +459,7 @@ namespace OrienteeringStation
 				DataSet = new DataSet();
 				adapter3.Fill(DataSet, "result");
 				command.Parameters.Clear();
-				dataGridView1.DataSource = new DataGridView();
+				dataGridView1.DataSource = null;
 				dataGridView1.DataSource = DataSet.Tables["result"];;
 				StatusUpdate.Visible=false;
 			}

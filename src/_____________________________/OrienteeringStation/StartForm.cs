@@ -14,8 +14,6 @@ namespace OrienteeringStation
 {
     public partial class StartForm : Form
     {
-        private System.Windows.Forms.CheckBox checkBox3;
-
         //*********************************************************************************
         //*                     Общие подпрограммы
         //*********************************************************************************

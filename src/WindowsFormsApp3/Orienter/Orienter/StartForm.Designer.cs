@@ -190,6 +190,9 @@ namespace OrienteeringStation
                 }
             }
         }
+        private void DeleteRows()
+        {
+        }
         private void MenuStripList2_Closed(object sender, System.Windows.Forms.ToolStripDropDownClosedEventArgs e)
         {
             CreateUsers.Visible = false;

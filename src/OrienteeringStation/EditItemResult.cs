@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace OrienteeringStation
+{
+    public class EditItemResult : Form
+    {
+    }
+}
