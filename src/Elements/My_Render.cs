@@ -8,13 +8,49 @@ namespace Elements
     /// </summary>
     public class My_Render : ToolStripProfessionalRenderer
     {
-        public My_Render() : base(new DarkColors())
+        private readonly Color back = Color.FromArgb(43, 43, 43);
+        private readonly Color select = Color.FromArgb(251, 199, 24);
+
+        protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
         {
+            // подменю рисуются так же, как меню, которому они принадлежат
+            foreach (ToolStripItem item in e.ToolStrip.Items)
+            {
+                ToolStripDropDownItem dropDownItem = item as ToolStripDropDownItem;
+                if (dropDownItem != null && dropDownItem.HasDropDownItems && dropDownItem.DropDown.Renderer != this)
+                {
+                    dropDownItem.DropDown.Renderer = this;
+                }
+            }
+            using (SolidBrush brush = new SolidBrush(back))
+            {
+                e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            }
+        }
+
+        protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
+        {
+            if (e.ToolStrip is ToolStripDropDown)
+            {
+                e.Graphics.DrawRectangle(Pens.DimGray, 0, 0, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1);
+            }
+        }
+
+        protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
+        {
+        }
+
+        protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
+        {
+            using (SolidBrush brush = new SolidBrush(e.Item.Selected || e.Item.Pressed ? select : back))
+            {
+                e.Graphics.FillRectangle(brush, new Rectangle(Point.Empty, e.Item.Size));
+            }
         }
 
         protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
         {
-            e.TextColor = !e.Item.Enabled ? Color.Gray : e.Item.Selected ? Color.Black : Color.White;
+            e.TextColor = !e.Item.Enabled ? Color.Gray : e.Item.Selected || e.Item.Pressed ? Color.Black : Color.White;
             base.OnRenderItemText(e);
         }
 
@@ -24,26 +60,10 @@ namespace Elements
             base.OnRenderArrow(e);
         }
 
-        private class DarkColors : ProfessionalColorTable
+        protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {
-            private readonly Color back = Color.FromArgb(43, 43, 43);
-            private readonly Color select = Color.FromArgb(251, 199, 24);
-
-            public override Color MenuStripGradientBegin => back;
-            public override Color MenuStripGradientEnd => back;
-            public override Color ToolStripDropDownBackground => back;
-            public override Color ImageMarginGradientBegin => back;
-            public override Color ImageMarginGradientMiddle => back;
-            public override Color ImageMarginGradientEnd => back;
-            public override Color MenuBorder => Color.DimGray;
-            public override Color MenuItemBorder => select;
-            public override Color MenuItemSelected => select;
-            public override Color MenuItemSelectedGradientBegin => select;
-            public override Color MenuItemSelectedGradientEnd => select;
-            public override Color MenuItemPressedGradientBegin => Color.DimGray;
-            public override Color MenuItemPressedGradientEnd => Color.DimGray;
-            public override Color SeparatorDark => Color.DimGray;
-            public override Color SeparatorLight => back;
+            int y = e.Item.Height / 2;
+            e.Graphics.DrawLine(Pens.DimGray, 4, y, e.Item.Width - 4, y);
         }
     }
 }
