@@ -340,6 +340,51 @@ namespace OrienteeringStation
                 settingsform.Show();
             }
         }
+        private void RowAdd_Click(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 0)
+            {
+                ResultAdd = new ResultAdd();
+                ResultAdd.Owner = this;
+                ResultAdd.Show();
+            }
+            else if (tabControl1.SelectedIndex == 1)
+            {
+                UserAdd_Click(sender, e);
+            }
+            else if (tabControl1.SelectedIndex == 2)
+            {
+                CreateRowSettings_Click(sender, e);
+            }
+        }
+
+        private void RowDelete_Click(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedIndex == 0)
+            {
+                DeleteRow_Click(sender, e);
+            }
+            else if (tabControl1.SelectedIndex == 1)
+            {
+                UserDelete_Click(sender, e);
+            }
+            else if (tabControl1.SelectedIndex == 2)
+            {
+                DeleteRows();
+            }
+        }
+
+        private void переносСтартаToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            tabControl1.SelectedIndex = 1;
+            textBox4.Focus();
+        }
+
+        private void PlaninigDistance_Click(object sender, EventArgs e)
+        {
+            tabControl1.SelectedIndex = 2;
+        }
+
         private void времяИКПToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ReloadInfo();
@@ -661,7 +706,7 @@ namespace OrienteeringStation
         {
             try
             {
-                if (e.Control & e.KeyValue == 'F')
+                if (e.Control & e.KeyCode == Keys.F)
                 {
                     SearchDGV2 form = new SearchDGV2();
                     form.Owner = this;

@@ -48,7 +48,7 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add(object template)
         {
             Workbook book = new Workbook();
-            Add(book);
+            base.Add(book);
             return book;
         }
     }

@@ -25,6 +25,22 @@ namespace OrienteeringStation.Tests
         }
 
         [Fact]
+        public void SavedSettingsKeepTheDefaultsOfThoseNotTouched()
+        {
+            Ui.ResetSettings();
+            string home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+            foreach (string file in System.IO.Directory.GetFiles(home, "user.config", System.IO.SearchOption.AllDirectories))
+                System.IO.File.Delete(file);
+            Properties.Settings first = new Properties.Settings();
+            first.splitContainerUser = 900;
+            first.Save();
+            Properties.Settings next = new Properties.Settings();
+            Assert.Equal(900, next.splitContainerUser);
+            Assert.Equal("1", next.ToAIUID);
+            Assert.Equal(System.TimeSpan.FromMinutes(1), next.ToAITS);
+        }
+
+        [Fact]
         public void CreateMakesTheSchemaShowsTheTablesAndEnablesTheToolbar()
         {
             using (Ui ui = new Ui())

@@ -19,7 +19,7 @@ namespace OrienteeringStation.Tests
         public readonly List<string> Messages = new List<string>();
 
         /// <summary>Starts the main window as Program does; answersAtStart answer what it asks when shown.</summary>
-        public Ui(bool resetSettings = true, params DialogResult[] answersAtStart)
+        public Ui(bool resetSettings = true, params object[] answersAtStart)
         {
             Folder = Path.Combine(Path.GetTempPath(), "os-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
@@ -38,6 +38,22 @@ namespace OrienteeringStation.Tests
             Answering(() => Call("CreateDB", null, EventArgs.Empty), DialogResult.OK);
             return path;
         }
+
+        /// <summary>Файл → Открыть.</summary>
+        public void Open(string path)
+        {
+            Get<OpenFileDialog>("openFileDialog1").FileName = path;
+            Answering(() => Click("button19_Click"), DialogResult.OK);
+        }
+
+        public object Scalar(string text)
+        {
+            Form.command.Parameters.Clear();
+            Form.command.CommandText = text;
+            return Form.command.ExecuteScalar();
+        }
+
+        public void Tab(int index) => Get<TabControl>("tabControl1").SelectedIndex = index;
 
         public void Sql(string text)
         {
@@ -83,10 +99,42 @@ namespace OrienteeringStation.Tests
 
         public void Click(string handler) => Call(handler, null, EventArgs.Empty);
 
-        /// <summary>Answers every modal dialog that opens while action runs, in turn, with the given results.</summary>
-        public void Answering(Action action, params DialogResult[] answers)
+        /// <summary>A private field of a form (its controls).</summary>
+        public static T Part<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        /// <summary>A private method of a form, called with the given arguments.</summary>
+        public static object Invoke(object form, string method, params object[] args)
         {
-            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            try
+            {
+                return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>The newest form of that type that the main window owns.</summary>
+        public T Owned<T>() where T : Form => Form.OwnedForms.OfType<T>().Last();
+
+        /// <summary>Selects the cells (column, row) of a grid, as a click and Ctrl+clicks do.</summary>
+        public static void Select(DataGridView grid, params (string column, int row)[] cells)
+        {
+            grid.ClearSelection();
+            grid.CurrentCell = grid[cells[0].column, cells[0].row];
+            foreach (var cell in cells)
+                grid[cell.column, cell.row].Selected = true;
+        }
+
+        /// <summary>
+        /// Answers every modal dialog that opens while action runs, in turn: a DialogResult closes it with that
+        /// result, an Action&lt;Form&gt; works the dialog itself.
+        /// </summary>
+        public void Answering(Action action, params object[] answers)
+        {
+            Queue<object> queue = new Queue<object>(answers);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -96,7 +144,13 @@ namespace OrienteeringStation.Tests
                     {
                         FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         Messages.Add(open.Text + ": " + (text != null ? text.GetValue(open) : string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text))));
-                        DialogResult answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                        object next = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                        if (next is Action<Form>)
+                        {
+                            ((Action<Form>)next)(open);
+                            continue;
+                        }
+                        DialogResult answer = (DialogResult)next;
                         // Mono's file dialog takes the file name that the dialog object holds when its own button is clicked.
                         Button fileButton = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
                         if (answer == DialogResult.OK && fileButton != null)

@@ -192,6 +192,60 @@ namespace OrienteeringStation
         }
         private void DeleteRows()
         {
+            if (SqlConnection != null && DeleteSelectedRows(dataGridView3, "settings", "Id", "COMMAND"))
+            {
+                loadData3();
+                Properties.Settings.Default.UpdateDGW3 = true;
+                Properties.Settings.Default.Save();
+            }
+        }
+        private void DeleteRowSettings_Click(object sender, System.EventArgs e)
+        {
+            DeleteRows();
+        }
+        private void DeleteRow_Click(object sender, System.EventArgs e)
+        {
+            if (SqlConnection != null && DeleteSelectedRows(dataGridView1, "result", "NUMBER", "NAME"))
+            {
+                loadData();
+            }
+        }
+        private bool DeleteSelectedRows(System.Windows.Forms.DataGridView DGV, string table, string key, string caption)
+        {
+            List<int> rowIndex = new List<int>();
+            for (int i = 0; i < DGV.SelectedCells.Count; i++)
+                if (!rowIndex.Contains(DGV.SelectedCells[i].RowIndex))
+                    rowIndex.Add(DGV.SelectedCells[i].RowIndex);
+            if (rowIndex.Count == 0)
+                return false;
+            string names = "";
+            for (int i = 0; i < rowIndex.Count; i++)
+                names += (i > 0 ? ", " : "") + DGV.Rows[rowIndex[i]].Cells[caption].Value.ToString();
+            if (System.Windows.Forms.MessageBox.Show("Вы хотите удалить строки?\n\n" + names + ".", "Удаление",
+                System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)
+                return false;
+            for (int i = 0; i < rowIndex.Count; i++)
+            {
+                command.CommandText = "DELETE FROM " + table + " WHERE " + key + " = @key;";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@key", DGV.Rows[rowIndex[i]].Cells[key].Value.ToString());
+                command.ExecuteNonQuery();
+                command.Parameters.Clear();
+            }
+            return true;
+        }
+        private void CreateRowSettings_Click(object sender, System.EventArgs e)
+        {
+            if (SqlConnection != null)
+            {
+                command.CommandText = "INSERT INTO settings (COMMAND) VALUES ('');";
+                command.ExecuteNonQuery();
+                loadData3();
+                dataGridView3.ClearSelection();
+                dataGridView3.CurrentCell = dataGridView3.Rows[dataGridView3.Rows.Count - 1].Cells["COMMAND"];
+                Properties.Settings.Default.UpdateDGW3 = true;
+                Properties.Settings.Default.Save();
+            }
         }
         private void MenuStripList2_Closed(object sender, System.Windows.Forms.ToolStripDropDownClosedEventArgs e)
         {
