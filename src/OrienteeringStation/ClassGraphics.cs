@@ -44,7 +44,9 @@ namespace OrienteeringStation
             if (box == null || !char.IsDigit(e.KeyChar)) return;
             if (box.MaskFull && box.SelectionStart >= box.Text.Length)
             {
+                string text = box.Text;
                 box.Mask += "\\,00";
+                box.Text = text;
                 box.SelectionStart = box.Text.Length;
             }
         }
@@ -68,6 +70,7 @@ namespace OrienteeringStation
                 for (int i = 1; i < filled; i++)
                     mask += "\\,00";
                 box.Mask = mask;
+                box.Text = string.Join(",", kp, 0, filled);
                 box.SelectionStart = Math.Min(caret, box.Text.Length);
             }
         }

@@ -144,7 +144,9 @@ namespace OrienteeringStation
                         else
                         {
                             var a = mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
+                            var text = richTextBox1.Text;
                             richTextBox1.Mask += "\\,00";
+                            richTextBox1.Text = text;
                             if (a.Length < 2)
                                 richTextBox1.Text += 0.ToString() + a;
                             else

@@ -74,6 +74,54 @@ namespace OrienteeringStation
                 e.Cancel = false;
             }
         }
+        private void ClearItemSettings_Click(object sender, System.EventArgs e)
+        {
+            for (int i = 0; i < dataGridView3.SelectedCells.Count; i++)
+            {
+                int index_row = dataGridView3.SelectedCells[i].RowIndex;
+                string index_column = dataGridView3.SelectedCells[i].OwningColumn.HeaderText;
+                command.CommandText = $"UPDATE settings SET '{index_column}' = '' WHERE Id = @id;";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@id", dataGridView3.Rows[index_row].Cells["Id"].Value.ToString());
+                command.ExecuteNonQuery();
+                command.Parameters.Clear();
+            }
+            loadData3();
+            dataGridView3.ClearSelection();
+        }
+        private void AddItemSettings_Click(object sender, System.EventArgs e)
+        {
+            int index_row = dataGridView3.SelectedCells[0].RowIndex;
+            string index_columnText = dataGridView3.SelectedCells[0].OwningColumn.HeaderText;
+            int index_column = dataGridView3.SelectedCells[0].ColumnIndex;
+            if (dataGridView3.Rows[index_row].Cells[dataGridView3.ColumnCount - 1].Value.ToString() != "")
+            {
+                command.CommandText = "ALTER TABLE settings ADD KP" + (dataGridView3.ColumnCount - 1).ToString() + " TEXT NULL";
+                command.ExecuteNonQuery();
+                loadData3();
+            }
+            for (int i = dataGridView3.ColumnCount - 1; i > index_column; i--)
+            {
+                dataGridView3.Rows[index_row].Cells[i].Value = dataGridView3.Rows[index_row].Cells[i - 1].Value.ToString();
+                dataGridView3.Rows[index_row].Cells[i - 1].Value = "";
+            }
+            string kp_list = "UPDATE settings SET";
+            command.Parameters.Clear();
+            for (int i = 2; i < dataGridView3.ColumnCount; i++)
+            {
+                string kp = dataGridView3.Columns[i].HeaderText;
+                kp_list += (i == 2 ? " " : ", ") + kp + " = @" + kp;
+                command.Parameters.AddWithValue("@" + kp, dataGridView3.Rows[index_row].Cells[i].Value.ToString());
+            }
+            kp_list += " WHERE Id = @id";
+            command.Parameters.AddWithValue("@id", dataGridView3.Rows[index_row].Cells["Id"].Value.ToString());
+            command.CommandText = kp_list;
+            command.ExecuteNonQuery();
+            command.Parameters.Clear();
+            loadData3();
+            dataGridView3.ClearSelection();
+            dataGridView3.Rows[index_row].Cells[index_columnText].Selected = true;
+        }
         private void общиеНатройкиToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Form newMDIForm = new SettingsForm();
