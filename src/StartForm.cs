@@ -595,6 +595,17 @@ namespace OrienteeringStation
             timer4.Enabled = true;
         }
 
+        // синхронизация: в момент GTime станция получает это время в том виде, в котором сообщает своё
+        private void timer4_Tick(object sender, EventArgs e)
+        {
+            if (DateTime.Now >= GTime)
+            {
+                timer4.Enabled = false;
+                serialPort2.Write(GTime.ToString("HH:mm:ss.fff") + ";");
+                serialPort2.Write("c");
+            }
+        }
+
         private void button17_Click(object sender, EventArgs e)
         {
             if (textBox24.Text.Length == 2)

@@ -117,6 +117,20 @@ namespace OrienteeringStation
             }
             catch { }
         }
+        private void SummTime_Click(object sender, EventArgs e)
+        {
+            TimeSpan sum = TimeSpan.Zero;
+            for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
+            {
+                string time = dataGridView1.SelectedCells[i].Value.ToString();
+                if (time != "")
+                {
+                    sum = sum.Add(TimeSpan.Parse(time));
+                }
+            }
+            richTextBox1.Text += "\nСумма времени: " + ((int)sum.TotalHours).ToString("00") + sum.ToString(@"\:mm\:ss\.ff");
+        }
+
         private void EditItem_Click(object sender, EventArgs e)
         {
             EditItemResult resultform = new EditItemResult();
@@ -852,28 +866,7 @@ namespace OrienteeringStation
                 {
                     if (tabControl1.SelectedIndex == 0)
                     {
-                        List<string> SelectGroups = new List<string>();
-                        for (int i = 0; i < dataGridView1.Rows.Count; i++)
-                        {
-                            if (!SelectGroups.Contains(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString()))
-                            {
-                                SelectGroups.Add(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString());
-                            }
-                            
-                        }
-
-                        DataSet dataSet = new DataSet();
-                        for (int i = 0; i < SelectGroups.Count; i++)
-                        {
-                            command.CommandText = "SELECT * FROM result WHERE [GROUP] = @group;";
-                            command.Parameters.Clear();
-                            command.Parameters.AddWithValue("@group", SelectGroups[i].ToString());
-                            SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-                            adapter.Fill(dataSet, SelectGroups[i]);
-                            command.Parameters.Clear();
-                        }
-
-                        Result resultForm = new Result(dataSet);
+                        Result resultForm = new Result(ResultsByGroup());
                         resultForm.Owner = this;
                         resultForm.Show();
                     }
@@ -888,6 +881,32 @@ namespace OrienteeringStation
                 }
             }
             catch { }
+        }
+
+        // результаты каждой группы, показанной в таблице результатов, в своей таблице
+        private DataSet ResultsByGroup()
+        {
+            List<string> SelectGroups = new List<string>();
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+            {
+                if (!SelectGroups.Contains(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString()))
+                {
+                    SelectGroups.Add(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString());
+                }
+                
+            }
+
+            DataSet dataSet = new DataSet();
+            for (int i = 0; i < SelectGroups.Count; i++)
+            {
+                command.CommandText = "SELECT * FROM result WHERE [GROUP] = @group;";
+                command.Parameters.Clear();
+                command.Parameters.AddWithValue("@group", SelectGroups[i].ToString());
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                adapter.Fill(dataSet, SelectGroups[i]);
+                command.Parameters.Clear();
+            }
+            return dataSet;
         }
 
         private void ClearLogDistaince_Click(object sender, EventArgs e)

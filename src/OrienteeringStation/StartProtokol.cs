@@ -244,8 +244,36 @@ public partial class StartForm : Form
 
     }
 
+    // личные результаты каждой группы: места и % от победителя, как в окне результатов
     private void ExportLich(Excel.Worksheet xlWsh, Excel.Application ObjExcel)
     {
+        Result result = new Result(ResultsByGroup());
+        System.Data.DataSet places = result.LoadPlaces(this);
+        result.Dispose();
+        int line_for_ctvart = 1; // строка обработки
+        foreach (System.Data.DataTable group in places.Tables)
+        {
+            xlWsh.Cells[line_for_ctvart, 1] = group.TableName; // вывод группы
+            xlWsh.Cells[line_for_ctvart, 1].Font.Size = 12;
+            xlWsh.Cells[line_for_ctvart, 1].Font.Bold = true;
+            line_for_ctvart++;
+            for (int j = 0; j < group.Columns.Count; j++) // шапка
+            {
+                xlWsh.Cells[line_for_ctvart, j + 1] = group.Columns[j].ColumnName;
+                xlWsh.Cells[line_for_ctvart, j + 1].Font.Bold = true;
+            }
+            xlWsh.Range[xlWsh.Cells[line_for_ctvart, 1], xlWsh.Cells[line_for_ctvart, group.Columns.Count]]
+                     .Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
+            line_for_ctvart++;
+            for (int i = 0; i < group.Rows.Count; i++, line_for_ctvart++) // места
+            {
+                for (int j = 0; j < group.Columns.Count; j++)
+                {
+                    xlWsh.Cells[line_for_ctvart, j + 1] = group.Rows[i][j].ToString();
+                }
+            }
+            line_for_ctvart++;
+        }
     }
 
 

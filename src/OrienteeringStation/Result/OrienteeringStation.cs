@@ -96,75 +96,88 @@ namespace OrienteeringStation
             try
             {
                 StartForm start = Owner as StartForm;
-                #region Загрузка всех дисциплин
-
-                for (int i = 0; i < Results.Tables.Count; i++)
+                LoadPlaces(start);
+                for (int i = 0; i < Preview.Tables.Count; i++)
                 {
-
-                    tabControl1.TabPages.Add(Results.Tables[i].TableName);
-                    Preview.Tables.Add(Results.Tables[i].TableName);
-
-                    Preview.Tables[i].Columns.Add("№ п/п");
-                    Preview.Tables[i].Columns.Add("Участник");
-                    Preview.Tables[i].Columns.Add("Год");
-                    Preview.Tables[i].Columns.Add("Разряд");
-                    Preview.Tables[i].Columns.Add("Команда");
-                    Preview.Tables[i].Columns.Add("Врем прохождения дистанции");
-                    Preview.Tables[i].Columns.Add("Результат");
-                    Preview.Tables[i].Columns.Add("Место");
-                    Preview.Tables[i].Columns.Add("% от результата победителя");
-                    Preview.Tables[i].Columns.Add("Выполенный норматив");
-
-                    DataView DV = Results.Tables[i].DefaultView;
-                    DV.Sort = "RESULT ASC, TIME ASC";
-
-                    for (int j = 0; j < DV.Count; j++)
-                    {
-                        Preview.Tables[i].Rows.Add();
-                        Preview.Tables[i].Rows[j][0] = j + 1;
-                        Preview.Tables[i].Rows[j][1] = DV[j]["NAME"].ToString();
-
-                        start.command.CommandText = "SELECT * FROM users WHERE NUMBER = @number;";
-                        start.command.Parameters.Clear();
-                        start.command.Parameters.AddWithValue("@number", DV[j]["NUMBER"]?.ToString());
-                        SQLiteDataAdapter data = new SQLiteDataAdapter(start.command);
-                        DataSet userset = new DataSet();
-                        data.Fill(userset);
-
-                        Preview.Tables[i].Rows[j][2] = userset.Tables[0].Rows[0]["YEAR"];
-                        Preview.Tables[i].Rows[j][3] = userset.Tables[0].Rows[0]["RANK"];
-                        Preview.Tables[i].Rows[j][4] = userset.Tables[0].Rows[0]["COMMAND"];
-                        Preview.Tables[i].Rows[j][5] = DV[j]["TIME"];
-
-                        if (DV[j]["RESULT"].ToString() != "СНЯТИЕ")
-                        {
-                            Preview.Tables[i].Rows[j][6] = DV[j]["TIME"];
-                            Preview.Tables[i].Rows[j][7] = j + 1;
-                            if (j == 0)
-                            {
-                                Preview.Tables[i].Rows[j][8] = string.Format("{0:P0}", 1);
-                            }
-                            else
-                            {
-                                double p = TimeSpan.Parse(Preview.Tables[i].Rows[j][5].ToString()).TotalMilliseconds / TimeSpan.Parse(Preview.Tables[i].Rows[0][5].ToString()).TotalMilliseconds;
-                                Preview.Tables[i].Rows[j][8] = string.Format("{0:P2}", p);
-                            }
-                        }
-                        else
-                        {
-                            Preview.Tables[i].Rows[j][6] = "СНЯТИЕ";
-                            Preview.Tables[i].Rows[j][7] = "-";
-                            Preview.Tables[i].Rows[j][8] = "-";
-                        }
-                    }
+                    tabControl1.TabPages.Add(Preview.Tables[i].TableName);
                 }
-                #endregion
                 TabLoad();
             }
             catch
             {
                 Close();
             }
+        }
+
+        /// <summary>
+        /// места и % от результата победителя по каждой дисциплине (для окна и для экспорта)
+        /// </summary>
+        /// <param name="start">главная форма с открытым файлом</param>
+        internal DataSet LoadPlaces(StartForm start)
+        {
+            #region Загрузка всех дисциплин
+
+            for (int i = 0; i < Results.Tables.Count; i++)
+            {
+
+                Preview.Tables.Add(Results.Tables[i].TableName);
+
+                Preview.Tables[i].Columns.Add("№ п/п");
+                Preview.Tables[i].Columns.Add("Участник");
+                Preview.Tables[i].Columns.Add("Год");
+                Preview.Tables[i].Columns.Add("Разряд");
+                Preview.Tables[i].Columns.Add("Команда");
+                Preview.Tables[i].Columns.Add("Врем прохождения дистанции");
+                Preview.Tables[i].Columns.Add("Результат");
+                Preview.Tables[i].Columns.Add("Место");
+                Preview.Tables[i].Columns.Add("% от результата победителя");
+                Preview.Tables[i].Columns.Add("Выполенный норматив");
+
+                DataView DV = Results.Tables[i].DefaultView;
+                DV.Sort = "RESULT ASC, TIME ASC";
+
+                for (int j = 0; j < DV.Count; j++)
+                {
+                    Preview.Tables[i].Rows.Add();
+                    Preview.Tables[i].Rows[j][0] = j + 1;
+                    Preview.Tables[i].Rows[j][1] = DV[j]["NAME"].ToString();
+
+                    start.command.CommandText = "SELECT * FROM users WHERE NUMBER = @number;";
+                    start.command.Parameters.Clear();
+                    start.command.Parameters.AddWithValue("@number", DV[j]["NUMBER"]?.ToString());
+                    SQLiteDataAdapter data = new SQLiteDataAdapter(start.command);
+                    DataSet userset = new DataSet();
+                    data.Fill(userset);
+
+                    Preview.Tables[i].Rows[j][2] = userset.Tables[0].Rows[0]["YEAR"];
+                    Preview.Tables[i].Rows[j][3] = userset.Tables[0].Rows[0]["RANK"];
+                    Preview.Tables[i].Rows[j][4] = userset.Tables[0].Rows[0]["COMMAND"];
+                    Preview.Tables[i].Rows[j][5] = DV[j]["TIME"];
+
+                    if (DV[j]["RESULT"].ToString() != "СНЯТИЕ")
+                    {
+                        Preview.Tables[i].Rows[j][6] = DV[j]["TIME"];
+                        Preview.Tables[i].Rows[j][7] = j + 1;
+                        if (j == 0)
+                        {
+                            Preview.Tables[i].Rows[j][8] = string.Format("{0:P0}", 1);
+                        }
+                        else
+                        {
+                            double p = TimeSpan.Parse(Preview.Tables[i].Rows[j][5].ToString()).TotalMilliseconds / TimeSpan.Parse(Preview.Tables[i].Rows[0][5].ToString()).TotalMilliseconds;
+                            Preview.Tables[i].Rows[j][8] = string.Format("{0:P2}", p);
+                        }
+                    }
+                    else
+                    {
+                        Preview.Tables[i].Rows[j][6] = "СНЯТИЕ";
+                        Preview.Tables[i].Rows[j][7] = "-";
+                        Preview.Tables[i].Rows[j][8] = "-";
+                    }
+                }
+            }
+            #endregion
+            return Preview;
         }
 
         protected override void Dispose(bool disposing)

@@ -335,6 +335,69 @@ namespace OrienteeringStation
         #endregion
         #region Serial's
 
+        private void подключитьToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (OpenStationPort(serialPort1))
+            {
+                MastersOn.Visible = true;
+                MastersOff.Visible = false;
+            }
+            else
+            {
+                MessageBox.Show("Мастер-станция не найдена!\nПроверьте подключение.", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void отключитьToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            serialPort1.Close();
+            Check_Connect(sender, e);
+        }
+
+        private void toolStripButton6_Click(object sender, EventArgs e)
+        {
+            if (OpenStationPort(serialPort2))
+            {
+                StationsSettings.Visible = true;
+            }
+            else
+            {
+                MessageBox.Show("Станция не найдена!\nПроверьте подключение.", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            serialPort2.Close();
+            Check_Connect(sender, e);
+        }
+
+        // первый порт, который удаётся открыть и который не занят другой станцией
+        private bool OpenStationPort(System.IO.Ports.SerialPort port)
+        {
+            if (port.IsOpen)
+            {
+                return true;
+            }
+            foreach (string name in System.IO.Ports.SerialPort.GetPortNames())
+            {
+                if ((serialPort1.IsOpen && serialPort1.PortName == name) || (serialPort2.IsOpen && serialPort2.PortName == name))
+                {
+                    continue;
+                }
+                try
+                {
+                    port.PortName = name;
+                    port.Open();
+                    return true;
+                }
+                catch
+                {
+                }
+            }
+            return false;
+        }
+
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             string Buff = serialPort1.ReadExisting();
@@ -408,7 +471,7 @@ namespace OrienteeringStation
                                 loadData();
                                 int P = 0;
                                 DataRow dataRow = null;
-                                for (int row = 0; row < dataGridView1.Rows.Count - 1; row++)
+                                for (int row = 0; row < dataGridView1.Rows.Count; row++)
                                 {
                                     if (int.Parse(dataGridView1.Rows[row].Cells["UID"].Value.ToString()) ==
                                         int.Parse(PO[1]))
@@ -427,27 +490,29 @@ namespace OrienteeringStation
                                 dataRow["GROUP"] = DataSet3.Tables["users"].Rows[0]["GROUP"];
                                 dataRow["NUMBER"] = DataSet3.Tables["users"].Rows[0]["NUMBER"];
 
-                                if (P == 0)
+                                if (P == 1)
                                 {
-                                    command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group  WHERE NUMBER = @number;";
+                                    command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group, KP" + (int.Parse(PO[4]) + 1).ToString() + " = @kp  WHERE NUMBER = @number;";
                                     command.Parameters.Clear();
                                     command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
                                     command.Parameters.AddWithValue("@uid", dataRow["UID"]);
                                     command.Parameters.AddWithValue("@name", dataRow["NAME"]);
                                     command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
                                     command.CommandType = CommandType.Text;
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();
                                 }
-                                else if (P == 1)
+                                else if (P == 0)
                                 {
                                     command.CommandText =
-                                        "INSERT INTO result (RESULT, TIME, [GROUP], NAME, UID, NUMBER) VALUES (NULL, NULL, @group, @name, @uid, @number)";
+                                        "INSERT INTO result (RESULT, TIME, [GROUP], NAME, UID, NUMBER, KP" + (int.Parse(PO[4]) + 1).ToString() + ") VALUES (NULL, NULL, @group, @name, @uid, @number, @kp)";
                                     command.Parameters.Clear();
                                     command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
                                     command.Parameters.AddWithValue("@name", dataRow["NAME"]);
                                     command.Parameters.AddWithValue("@uid", dataRow["UID"]);
                                     command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
                                     command.CommandType = CommandType.Text;
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();

@@ -257,6 +257,16 @@ namespace OrienteeringStation
             }
         }
 
+        //печать карточки выбранного результата
+        private void PrintSplits_Click(object sender, EventArgs e)
+        {
+            if (SqlConnection != null && dataGridView1.SelectedCells.Count > 0)
+            {
+                PrintRow = dataGridView1.SelectedCells[0].RowIndex;
+                PrintData();
+            }
+        }
+
         public void Print12(object sender, PrintPageEventArgs e)
         {
             try
