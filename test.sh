@@ -6,6 +6,14 @@ cd "$(dirname "$0")"
 packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 dotnet build tests/OrienteeringStation.Tests/OrienteeringStation.Tests.csproj -nologo -v q
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The printer stand-in: CUPS with the cups-pdf printer "PDF" as default; cups-pdf writes to ~/PDF of the
+# account that prints (from /etc/passwd, not $HOME).
+if command -v cupsd >/dev/null; then
+  pgrep -x cupsd >/dev/null || { cupsd; sleep 1; }
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+  lpadmin -d PDF
+fi
+export CUPS_PDF_OUT="$(getent passwd "$(id -un)" | cut -d: -f6)/PDF"
 export HOME="$(mktemp -d)"
 status=0
 xvfb-run -a -s "-screen 0 1600x1000x24" \

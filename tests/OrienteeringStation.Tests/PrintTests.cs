@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OrienteeringStation.Tests
+{
+    public class PrintTests
+    {
+        private static string Run(string program, string arguments)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void TheSplitCardOfTheSelectedResultIsPrintedWithItsImage()
+        {
+            string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder, "*.pdf");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                using (Ui ui = ResultTests.Event())
+                {
+                    string image = ui.File("logo.png");
+                    using (Bitmap logo = new Bitmap(300, 100))
+                    {
+                        using (Graphics g = Graphics.FromImage(logo))
+                            g.FillRectangle(Brushes.Black, 0, 0, 300, 100);
+                        logo.Save(image);
+                    }
+                    Properties.Settings.Default.ImageDown = image;
+                    ResultTests.Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
+                    ResultTests.Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
+                    Ui.Select(ui.Form.dataGridView1, ("NAME", ui.Form.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMBER"].Value.ToString() == "1").Index));
+                    ui.Answering(() => ui.Click("PrintSplits_Click"), DialogResult.OK);
+                    Assert.Same(ui.Form.printDialog1, Properties.Settings.Default.PrinerDialogSettings);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(1000);
+            string text = Run("pdftotext", "-layout \"" + pdf + "\" -");
+            foreach (string part in new[] { "Иванов", "Группа: M21", "Комманда: Клуб", "Номер: 1", "Номер Чипа: 777",
+                                            "Старт:", "10:00:00.00", "31", "00:10:00", "10:00", "33", "00:30:00",
+                                            "Финиш:", "10:30:00.00", "Резульат:", "00:30:00.00", "Отметка:", "OK",
+                                            "Предварительные результат", "Место: 1 из 3", "1. Иванов", "2. Петров" })
+            {
+                Assert.Contains(part, text);
+            }
+            Assert.Contains("image", Run("pdfimages", "-list \"" + pdf + "\""));
+        }
+    }
+}
