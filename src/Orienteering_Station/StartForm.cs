@@ -413,7 +413,7 @@ namespace OrienteeringStation
 				reloadTreny();
 
 				dataGridView4.Focus();
-				dataGridView4.CurrentCell = dataGridView4.Rows[dataGridView4.RowCount - 1].Cells[0];
+				dataGridView4.CurrentCell = dataGridView4.Rows[dataGridView4.RowCount - 2].Cells[0];
 			}
 			loadData();
 

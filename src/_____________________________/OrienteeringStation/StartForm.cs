@@ -592,6 +592,8 @@ namespace OrienteeringStation
                     {
                         TrenirUser.Tables["trenirovka"].Rows[i].Delete();
                     }
+                    command.CommandText = "DELETE FROM trenirovka";
+                    command.ExecuteNonQuery();
                     reloadTreny();
                 } 
             }
@@ -609,10 +611,12 @@ namespace OrienteeringStation
             try { 
                 if (SqlConnection != null)
                 {
+                    dataGridView4.DataSource = null; // Mono не показывает строки, заполненные в привязанную таблицу
                     TrenirUser.Tables["trenirovka"].Clear();
                     command.CommandText = "SELECT * ,'Delete' AS [Delete] FROM trenirovka";
                     Trenirovka = new SQLiteDataAdapter(command);
                     Trenirovka.Fill(TrenirUser, "trenirovka");
+                    dataGridView4.DataSource = TrenirUser.Tables["trenirovka"];
                     PickResult();
                     for (int i = 0; i < dataGridView4.Rows.Count; i++)
                     {
