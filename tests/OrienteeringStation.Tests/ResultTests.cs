@@ -350,6 +350,24 @@ namespace OrienteeringStation.Tests
         }
 
         [Fact]
+        public void AutoStartRecordsTheStartOfParticipantsWithStatusAtTheirStartMinute()
+        {
+            using (Ui ui = Event())
+            {
+                DateTime minute = DateTime.Now.AddMinutes(1);
+                string start = minute.ToString("HH:mm:00");
+                ui.Sql($"UPDATE users SET [TIME START] = '{start}' WHERE NUMBER IN (1, 2); UPDATE users SET STATUS = 'False' WHERE NUMBER = 2;");
+                Properties.Settings.Default.AutoAdd = true;
+                while (DateTime.Now.ToString("HH:mm:ss") != start)
+                    System.Threading.Thread.Sleep(50);
+                ui.Answering(() => ui.Click("timer3_Tick"));
+                Assert.Empty(ui.Messages.Skip(1));
+                Assert.Equal("Иванов", Cell(ui, 1, "NAME"));
+                Assert.Equal("(no row)", Cell(ui, 2, "NAME"));
+            }
+        }
+
+        [Fact]
         public void TheMasterStationShowsWhetherItsPortIsOpen()
         {
             using (Ui ui = Event())
