@@ -47,6 +47,10 @@ namespace OrienteeringStation.Tests
                     Ui.Select(ui.Form.dataGridView1, ("NAME", ui.Form.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMBER"].Value.ToString() == "1").Index));
                     ui.Answering(() => ui.Click("PrintSplits_Click"), DialogResult.OK);
                     Assert.Same(ui.Form.printDialog1, Properties.Settings.Default.PrinerDialogSettings);
+
+                    Properties.Settings.Default.Print = true;
+                    ResultTests.Read(ui, "779,31,32,33,10:05:00,10:20:00,10:40:00,;", DialogResult.Yes);
+                    Assert.Contains(ui.Messages, m => m.StartsWith("Печать: Напечать результат?"));
                 }
             }
             finally
@@ -54,14 +58,16 @@ namespace OrienteeringStation.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
 
-            string pdf = null;
-            for (int i = 0; i < 60 && pdf == null; i++)
+            string[] pdfs = new string[0];
+            for (int i = 0; i < 60 && pdfs.Length < 2; i++)
             {
                 Thread.Sleep(500);
-                pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+                pdfs = Directory.GetFiles(folder, "*.pdf").Except(before).OrderBy(f => File.GetLastWriteTime(f)).ToArray();
             }
-            Assert.NotNull(pdf);
+            Assert.Equal(2, pdfs.Length);
             Thread.Sleep(1000);
+            string pdf = pdfs.First(f => Run("pdftotext", "\"" + f + "\" -").Contains("Номер Чипа: 777"));
+            Assert.Contains("Номер Чипа: 779", Run("pdftotext", "\"" + pdfs.First(f => f != pdf) + "\" -"));
             string text = Run("pdftotext", "-layout \"" + pdf + "\" -");
             foreach (string part in new[] { "Иванов", "Группа: M21", "Комманда: Клуб", "Номер: 1", "Номер Чипа: 777",
                                             "Старт:", "10:00:00.00", "31", "00:10:00", "10:00", "33", "00:30:00",
