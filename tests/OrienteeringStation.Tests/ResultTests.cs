@@ -241,6 +241,33 @@ namespace OrienteeringStation.Tests
         }
 
         [Fact]
+        public void KPsAreInsertedDeletedAndClearedAndKPColumnsAddedAndDropped()
+        {
+            using (Ui ui = Event())
+            {
+                Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
+                DataGridView grid = ui.Form.dataGridView1;
+                Ui.Select(grid, ("KP2", 0));
+                ui.Click("InsertData_Click");
+                Assert.Equal("", Cell(ui, 1, "KP2"));
+                Assert.Equal("32,10:20:00.00", Cell(ui, 1, "KP3"));
+                Assert.Equal("33,10:30:00.00", Cell(ui, 1, "KP4"));
+                Ui.Select(grid, ("KP2", 0));
+                ui.Click("DeleteData_Click");
+                Assert.Equal("32,10:20:00.00", Cell(ui, 1, "KP2"));
+                Assert.Equal("", Cell(ui, 1, "KP4"));
+                Ui.Select(grid, ("KP3", 0));
+                ui.Click("ClearData_Click");
+                Assert.Equal("", Cell(ui, 1, "KP3"));
+
+                ui.Click("ColumnsDelete_Click");
+                Assert.Equal(9, grid.ColumnCount);
+                ui.Click("ColumnsAdd_Click");
+                Assert.Equal(10, grid.ColumnCount);
+            }
+        }
+
+        [Fact]
         public void SelectedTimesAreSummedAndASelectedRowIsDeletedAfterYes()
         {
             using (Ui ui = Event())
