@@ -107,50 +107,27 @@ namespace OrienteeringStation
             base.Dispose(disposing);
         }
 
-        private CheckBox NewCheckBox(string name, string text, int y)
-        {
-            CheckBox box = new CheckBox();
-            box.AutoSize = true;
-            box.Location = new Point(12, y);
-            box.Name = name;
-            box.Text = text;
-            box.UseVisualStyleBackColor = true;
-            return box;
-        }
-
-        private T NewBox<T>(string name, int y) where T : TextBoxBase, new()
-        {
-            T box = new T();
-            box.BackColor = Color.DimGray;
-            box.BorderStyle = BorderStyle.FixedSingle;
-            box.ForeColor = Color.White;
-            box.Location = new Point(300, y);
-            box.Name = name;
-            box.Size = new Size(100, 22);
-            return box;
-        }
-
         private void InitializeComponent()
         {
-            SpecifledOrder = NewCheckBox("SpecifledOrder", "КП в заданном порядке", 12);
-            Penalty = NewCheckBox("Penalty", "Штраф за невзятый КП (без порядка):", 40);
-            PenaltyTime = NewBox<MaskedTextBox>("PenaltyTime", 38);
+            SpecifledOrder = SettingsUsersAdd.NewCheckBox("SpecifledOrder", "КП в заданном порядке", 12);
+            Penalty = SettingsUsersAdd.NewCheckBox("Penalty", "Штраф за невзятый КП (без порядка):", 40);
+            PenaltyTime = SettingsUsersAdd.NewBox<MaskedTextBox>("PenaltyTime", 300, 38);
             PenaltyTime.Mask = "00:00:00";
             PenaltyTime.KeyUp += new KeyEventHandler(TimeBox_KeyUp);
-            kick = NewCheckBox("kick", "Снятие за отметку на КП номер:", 68);
-            kickNumber = NewBox<TextBox>("kickNumber", 66);
-            MaxTimeDistance = NewCheckBox("MaxTimeDistance", "Контрольное время:", 96);
-            MaxTime = NewBox<MaskedTextBox>("MaxTime", 94);
+            kick = SettingsUsersAdd.NewCheckBox("kick", "Снятие за отметку на КП номер:", 68);
+            kickNumber = SettingsUsersAdd.NewBox<TextBox>("kickNumber", 300, 66);
+            MaxTimeDistance = SettingsUsersAdd.NewCheckBox("MaxTimeDistance", "Контрольное время:", 96);
+            MaxTime = SettingsUsersAdd.NewBox<MaskedTextBox>("MaxTime", 300, 94);
             MaxTime.Mask = "00:00:00";
             MaxTime.KeyUp += new KeyEventHandler(TimeBox_KeyUp);
-            SpecifledOrderFinish = NewCheckBox("SpecifledOrderFinish", "Последние КП перед финишем:", 124);
-            MaskFinish = NewBox<TextBox>("MaskFinish", 122);
-            UIDCheinge = NewCheckBox("UIDCheinge", "Выбирать номер участника при считывании", 152);
-            Print = NewCheckBox("Print", "Предлагать печать после считывания", 180);
-            TurSorew = NewCheckBox("TurSorew", "Экспорт в Excel: личные результаты по группам", 208);
-            AutoAdd = NewCheckBox("AutoAdd", "Автоматический старт по времени старта", 236);
+            SpecifledOrderFinish = SettingsUsersAdd.NewCheckBox("SpecifledOrderFinish", "Последние КП перед финишем:", 124);
+            MaskFinish = SettingsUsersAdd.NewBox<TextBox>("MaskFinish", 300, 122);
+            UIDCheinge = SettingsUsersAdd.NewCheckBox("UIDCheinge", "Выбирать номер участника при считывании", 152);
+            Print = SettingsUsersAdd.NewCheckBox("Print", "Предлагать печать после считывания", 180);
+            TurSorew = SettingsUsersAdd.NewCheckBox("TurSorew", "Экспорт в Excel: личные результаты по группам", 208);
+            AutoAdd = SettingsUsersAdd.NewCheckBox("AutoAdd", "Автоматический старт по времени старта", 236);
             label1 = new Label();
-            ImageDown = NewBox<TextBox>("ImageDown", 262);
+            ImageDown = SettingsUsersAdd.NewBox<TextBox>("ImageDown", 300, 262);
             ImageBrowse = new Button();
             openFileDialog1 = new OpenFileDialog();
             OK = new Button();

@@ -105,7 +105,7 @@ namespace OrienteeringStation
             base.Dispose(disposing);
         }
 
-        private CheckBox NewCheckBox(string name, string text, int y)
+        internal static CheckBox NewCheckBox(string name, string text, int y)
         {
             CheckBox box = new CheckBox();
             box.AutoSize = true;
@@ -116,7 +116,7 @@ namespace OrienteeringStation
             return box;
         }
 
-        private T NewBox<T>(string name, int x, int y) where T : TextBoxBase, new()
+        internal static T NewBox<T>(string name, int x, int y) where T : TextBoxBase, new()
         {
             T box = new T();
             box.BackColor = Color.DimGray;
