@@ -77,7 +77,7 @@ namespace OrienteeringStation
                 cell.Selected = true;
             }
             found.Style.SelectionBackColor = Color.FromArgb(251, 199, 24);
-            Text = "Поиск: " + (main.col + 1) + " из " + main.DGVCells.Count;
+            Text = "Поиск: " + (main.DGVCells.IndexOf(found) + 1) + " из " + main.DGVCells.Count;
             main.LX = found.ColumnIndex;
             main.LY = found.RowIndex;
             main.col = next;

@@ -620,7 +620,7 @@ namespace OrienteeringStation
                 if (e.RowIndex >= 0 & e.ColumnIndex >= 0)
                 {
                     // Столбец для удаления и скрытия дополнений
-                    if (dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString() != "-" & e.ColumnIndex == 0 & dataGridView2.Rows.Count != index_row+1 && int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString()) > 1)
+                    if (dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString() != "-" & e.ColumnIndex == 0 & dataGridView2.Rows.Count != index_row+1 && dataGridView2.Rows[index_row+1].Cells["INFO"].Value.ToString() == "-" && int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString()) > 1)
                     {
                         int infoCount = int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString());
                         int Row = 0;

@@ -287,187 +287,195 @@ namespace OrienteeringStation
                 StartForm main = this.Owner as StartForm;
                 if (main.SqlConnection != null)
                 {
-                    if (Select.SelectedItem.ToString() == "Личный")
+                    // участников в зачёте: Личный, Связка, Группа(4), Группа(6)
+                    int count = new[] { 1, 2, 4, 6 }[Select.SelectedIndex];
+                    TextBox[] names = { UserName1, UserName2, UserName3, UserName4, UserName5, UserName6 };
+                    ComboBox[] pols = { UserPol1, UserPol2, UserPol3, UserPol4, UserPol5, UserPol6 };
+                    ComboBox[] years = { UserYear1, UserYear2, UserYear3, UserYear4, UserYear5, UserYear6 };
+                    ComboBox[] ranks = { UserRank1, UserRank2, UserRank3, UserRank4, UserRank5, UserRank6 };
+                    string name = Members(names, count), pol = Members(pols, count), year = Members(years, count), rank = Members(ranks, count);
+                    if (name != null &
+                    pol != null &
+                     year != null &
+                      Number.Text.Length > 0 &
+                       rank != null &
+                        (Group.Text.Length > 0 & Group.Text != "<выбрать>") &
+                         (StartStations.Checked == true | (StartTime.Checked == true & TimeStart.Text.Length == 8)))
                     {
-                        if (UserName1.Text.Length > 0 &
-                        UserPol1.Text.Length > 0 &
-                         UserYear1.Text.Length > 0 &
-                          Number.Text.Length > 0 &
-                           UserRank1.Text.Length > 0 &
-                            (Group.Text.Length > 0 & Group.Text != "<выбрать>") &
-                             (StartStations.Checked == true | (StartTime.Checked == true & TimeStart.Text.Length == 8)))
+                        label2.ForeColor = System.Drawing.Color.White;
+                        label3.ForeColor = System.Drawing.Color.White;
+                        label6.ForeColor = System.Drawing.Color.White;
+                        label7.ForeColor = System.Drawing.Color.White;
+                        label8.ForeColor = System.Drawing.Color.White;
+                        label9.ForeColor = System.Drawing.Color.White;
+                        label10.ForeColor = System.Drawing.Color.White;
+                        StartStations.ForeColor = System.Drawing.Color.White;
+                        StartTime.ForeColor = System.Drawing.Color.White;
+
+                        string TS = "00:00:00";
+                        if (TimeStart.Text != "  :  :")
                         {
-                            label2.ForeColor = System.Drawing.Color.White;
-                            label3.ForeColor = System.Drawing.Color.White;
-                            label6.ForeColor = System.Drawing.Color.White;
-                            label7.ForeColor = System.Drawing.Color.White;
-                            label8.ForeColor = System.Drawing.Color.White;
-                            label9.ForeColor = System.Drawing.Color.White;
-                            label10.ForeColor = System.Drawing.Color.White;
-                            StartStations.ForeColor = System.Drawing.Color.White;
-                            StartTime.ForeColor = System.Drawing.Color.White;
-
-                            string TS = "00:00:00";
-                            if (TimeStart.Text != "  :  :")
-                            {
-                                try
-                                {
-                                    TS = DateTime.Parse(TimeStart.Text.ToString()).ToString("HH:mm:ss");
-                                }
-                                catch
-                                {
-                                    label6.ForeColor = System.Drawing.Color.Red;
-                                }
-                            }
-                            string Q =
-                                "INSERT INTO users " +
-                                "(NAME, " +
-                                "NUMBER, " +
-                                "RANK, " +
-                                "YEAR, " +
-                                "POL, " +
-                                "[GROUP], " +
-                                "COMMAND, " +
-                                "UID, " +
-                                "[TIME START], " +
-                                "[STATION MARKER], " +
-                                "STATUS, " +
-                                "INFO) " +
-                                "VALUES" +
-                                "(@name, " +
-                                "@number, " +
-                                "@rank, " +
-                                "@year, " +
-                                "@pol, " +
-                                "@group, " +
-                                "@command, " +
-                                "@uid, " +
-                                "@timestart, " +
-                                "@stationmarker, " +
-                                "'false', " +
-                                "'1')";
-
-                            main.command.CommandText = Q;
-                            main.command.Parameters.Clear();
-                            main.command.Parameters.AddWithValue("@name", UserName1.Text);
-                            main.command.Parameters.AddWithValue("@number", Number.Text);
-                            main.command.Parameters.AddWithValue("@rank", UserRank1.Text);
-                            main.command.Parameters.AddWithValue("@year", UserYear1.Text);
-                            main.command.Parameters.AddWithValue("@pol", UserPol1.Text);
-                            main.command.Parameters.AddWithValue("@group", Group.Text);
-                            main.command.Parameters.AddWithValue("@command", Delegations.Text);
-                            main.command.Parameters.AddWithValue("@uid", UID.Text);
-                            main.command.Parameters.AddWithValue("@timestart", TS);
-                            main.command.Parameters.AddWithValue("@stationmarker", StartStations.Checked.ToString());
                             try
                             {
-                                main.command.ExecuteNonQuery();
+                                TS = DateTime.Parse(TimeStart.Text.ToString()).ToString("HH:mm:ss");
                             }
-                            finally
-                            {
-                                main.command.Parameters.Clear();
-                            }
-                            main.loadData2();
-                            toolStripStatusLabel1.ForeColor = System.Drawing.Color.Lime;
-                            toolStripStatusLabel1.Text = "Участник добален";
-                            
-                            if (OrienteeringStation.Properties.Settings.Default.ClearUsers) 
-                            UserName1.Text = "";
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearPol) 
-                            UserPol1.SelectedIndex = 0;
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearYear)
-                            UserYear1.SelectedIndex = 0;
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearRank)
-                            UserRank1.SelectedIndex = 0;
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearGroup) 
-                            Group.Text = "<выбрать>";
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearDelegations)
-                            Delegations.Text = "-";
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearStart)
-                            {
-                                StartStations.Checked = false;
-                                StartTime.Checked = false;
-                            }
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearNumber)
-                                Number.Text = OrienteeringStation.Properties.Settings.Default.ToClearNumber.ToString();
-                                else
-                                    {
-                                float fff = float.Parse(Number.Text) + OrienteeringStation.Properties.Settings.Default.ToAINumber;
-                                Number.Text = fff.ToString();
-                                    }
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearUID)
-                            UID.Text = OrienteeringStation.Properties.Settings.Default.ToClearUID;
-                            else
-                            {
-                                int ggg = int.Parse(UID.Text) + int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
-                                UID.Text = ggg.ToString();
-                            }
-
-                            if (OrienteeringStation.Properties.Settings.Default.ClearTS)
-                            TimeStart.Text = OrienteeringStation.Properties.Settings.Default.ToClearTS.ToString();
-                            else
-                            {
-                                DateTime c = DateTime.Parse(TimeStart.Text).Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
-                                TimeStart.Text = c.ToString("HH:mm:ss");
-                            }
-                        }
-                        else
-                        {
-                            label2.ForeColor = System.Drawing.Color.White;
-                            label3.ForeColor = System.Drawing.Color.White;
-                            label6.ForeColor = System.Drawing.Color.White;
-                            label7.ForeColor = System.Drawing.Color.White;
-                            label8.ForeColor = System.Drawing.Color.White;
-                            label9.ForeColor = System.Drawing.Color.White;
-                            label10.ForeColor = System.Drawing.Color.White;
-                            StartStations.ForeColor = System.Drawing.Color.White;
-                            StartTime.ForeColor = System.Drawing.Color.White;
-
-                            toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
-                            toolStripStatusLabel1.Text = "Error";
-                            if (UserName1.Text.Length == 0)
-                            {
-                                label2.ForeColor = System.Drawing.Color.Red;
-                            }
-                            if (UserPol1.Text.Length == 0)
-                            {
-                                label8.ForeColor = System.Drawing.Color.Red;
-                            }
-                            if (UserYear1.Text.Length == 0)
-                            {
-                                label9.ForeColor = System.Drawing.Color.Red;
-                            }
-                            if (UserRank1.Text.Length == 0)
-                            {
-                                label10.ForeColor = System.Drawing.Color.Red;
-                            }
-                            if (Group.Text.Length == 0 | Group.Text == "<выбрать>")
-                            {
-                                label3.ForeColor = System.Drawing.Color.Red;
-                            }
-
-                            if (StartStations.Checked == false & StartTime.Checked == false)
-                            {
-                                StartStations.ForeColor = System.Drawing.Color.Red;
-                                StartTime.ForeColor = System.Drawing.Color.Red;
-                            }
-
-                            if (StartTime.Checked == true & TimeStart.Text.Length != 8)
+                            catch
                             {
                                 label6.ForeColor = System.Drawing.Color.Red;
                             }
-                            if (Number.Text.Length == 0)
-                            {
-                                label7.ForeColor = System.Drawing.Color.Red;
-                            }
+                        }
+                        string Q =
+                            "INSERT INTO users " +
+                            "(NAME, " +
+                            "NUMBER, " +
+                            "RANK, " +
+                            "YEAR, " +
+                            "POL, " +
+                            "[GROUP], " +
+                            "COMMAND, " +
+                            "UID, " +
+                            "[TIME START], " +
+                            "[STATION MARKER], " +
+                            "STATUS, " +
+                            "INFO) " +
+                            "VALUES" +
+                            "(@name, " +
+                            "@number, " +
+                            "@rank, " +
+                            "@year, " +
+                            "@pol, " +
+                            "@group, " +
+                            "@command, " +
+                            "@uid, " +
+                            "@timestart, " +
+                            "@stationmarker, " +
+                            "'false', " +
+                            "@info)";
+
+                        main.command.CommandText = Q;
+                        main.command.Parameters.Clear();
+                        main.command.Parameters.AddWithValue("@name", name);
+                        main.command.Parameters.AddWithValue("@number", Number.Text);
+                        main.command.Parameters.AddWithValue("@rank", rank);
+                        main.command.Parameters.AddWithValue("@year", year);
+                        main.command.Parameters.AddWithValue("@pol", pol);
+                        main.command.Parameters.AddWithValue("@group", Group.Text);
+                        main.command.Parameters.AddWithValue("@command", Delegations.Text);
+                        main.command.Parameters.AddWithValue("@uid", UID.Text);
+                        main.command.Parameters.AddWithValue("@timestart", TS);
+                        main.command.Parameters.AddWithValue("@stationmarker", StartStations.Checked.ToString());
+                        main.command.Parameters.AddWithValue("@info", count.ToString());
+                        try
+                        {
+                            main.command.ExecuteNonQuery();
+                        }
+                        finally
+                        {
+                            main.command.Parameters.Clear();
+                        }
+                        main.loadData2();
+                        toolStripStatusLabel1.ForeColor = System.Drawing.Color.Lime;
+                        toolStripStatusLabel1.Text = "Участник добален";
+                        
+                        for (int i = 0; i < count; i++)
+                        {
+                            if (OrienteeringStation.Properties.Settings.Default.ClearUsers) 
+                            names[i].Text = "";
+
+                            if (OrienteeringStation.Properties.Settings.Default.ClearPol) 
+                            pols[i].SelectedIndex = 0;
+
+                            if (OrienteeringStation.Properties.Settings.Default.ClearYear)
+                            years[i].SelectedIndex = 0;
+
+                            if (OrienteeringStation.Properties.Settings.Default.ClearRank)
+                            ranks[i].SelectedIndex = 0;
+                        }
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearGroup) 
+                        Group.Text = "<выбрать>";
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearDelegations)
+                        Delegations.Text = "-";
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearStart)
+                        {
+                            StartStations.Checked = false;
+                            StartTime.Checked = false;
+                        }
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearNumber)
+                            Number.Text = OrienteeringStation.Properties.Settings.Default.ToClearNumber.ToString();
+                            else
+                                {
+                            float fff = float.Parse(Number.Text) + OrienteeringStation.Properties.Settings.Default.ToAINumber;
+                            Number.Text = fff.ToString();
+                                }
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearUID)
+                        UID.Text = OrienteeringStation.Properties.Settings.Default.ToClearUID;
+                        else
+                        {
+                            int ggg = int.Parse(UID.Text) + int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
+                            UID.Text = ggg.ToString();
+                        }
+
+                        if (OrienteeringStation.Properties.Settings.Default.ClearTS)
+                        TimeStart.Text = OrienteeringStation.Properties.Settings.Default.ToClearTS.ToString();
+                        else if (TimeStart.Text != "  :  :")
+                        {
+                            DateTime c = DateTime.Parse(TimeStart.Text).Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
+                            TimeStart.Text = c.ToString("HH:mm:ss");
+                        }
+                    }
+                    else
+                    {
+                        label2.ForeColor = System.Drawing.Color.White;
+                        label3.ForeColor = System.Drawing.Color.White;
+                        label6.ForeColor = System.Drawing.Color.White;
+                        label7.ForeColor = System.Drawing.Color.White;
+                        label8.ForeColor = System.Drawing.Color.White;
+                        label9.ForeColor = System.Drawing.Color.White;
+                        label10.ForeColor = System.Drawing.Color.White;
+                        StartStations.ForeColor = System.Drawing.Color.White;
+                        StartTime.ForeColor = System.Drawing.Color.White;
+
+                        toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
+                        toolStripStatusLabel1.Text = "Error";
+                        if (name == null)
+                        {
+                            label2.ForeColor = System.Drawing.Color.Red;
+                        }
+                        if (pol == null)
+                        {
+                            label8.ForeColor = System.Drawing.Color.Red;
+                        }
+                        if (year == null)
+                        {
+                            label9.ForeColor = System.Drawing.Color.Red;
+                        }
+                        if (rank == null)
+                        {
+                            label10.ForeColor = System.Drawing.Color.Red;
+                        }
+                        if (Group.Text.Length == 0 | Group.Text == "<выбрать>")
+                        {
+                            label3.ForeColor = System.Drawing.Color.Red;
+                        }
+
+                        if (StartStations.Checked == false & StartTime.Checked == false)
+                        {
+                            StartStations.ForeColor = System.Drawing.Color.Red;
+                            StartTime.ForeColor = System.Drawing.Color.Red;
+                        }
+
+                        if (StartTime.Checked == true & TimeStart.Text.Length != 8)
+                        {
+                            label6.ForeColor = System.Drawing.Color.Red;
+                        }
+                        if (Number.Text.Length == 0)
+                        {
+                            label7.ForeColor = System.Drawing.Color.Red;
                         }
                     }
                 }
@@ -481,6 +489,19 @@ namespace OrienteeringStation
                 toolStripStatusLabel1.Text = "Error " + EX;
 
             }
+        }
+
+        // значения полей первых count участников через ","; null, если одно из них пусто
+        string Members(Control[] fields, int count)
+        {
+            string[] values = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                if (fields[i].Text.Length == 0)
+                    return null;
+                values[i] = fields[i].Text;
+            }
+            return string.Join(",", values);
         }
 
         //закрыть 
@@ -539,6 +560,7 @@ namespace OrienteeringStation
         {
             SettingsUsersAdd userAdd = new SettingsUsersAdd();
             userAdd.ShowDialog();
+            userAdd.Dispose();
         }
 
         private void UserAdd_Click(object sender, EventArgs e)

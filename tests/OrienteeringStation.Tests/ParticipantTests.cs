@@ -90,6 +90,96 @@ namespace OrienteeringStation.Tests
         }
 
         [Fact]
+        public void ClosingTheFileAfterTheAddSettingsDialogFindsThatDialogDisposed()
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.NewEvent();
+                ui.Click("UserAdd_Click");
+                UserAdd add = ui.Owned<UserAdd>();
+                Application.DoEvents();
+                Form settings = null;
+                ui.Answering(() => Ui.Invoke(add, "Settings_Click", null, EventArgs.Empty), (Action<Form>)(dialog => { settings = dialog; dialog.DialogResult = DialogResult.Cancel; }));
+                add.Close();
+                ui.Click("отключитьБДToolStripMenuItem_Click");
+                Assert.True(settings.IsDisposed);
+                Assert.Null(ui.Form.SqlConnection);
+            }
+        }
+
+        [Fact]
+        public void ATeamIsAddedAsOneRowOfItsMembersAndExpandsBeforeAPlainParticipant()
+        {
+            using (Ui ui = Opened())
+            {
+                ui.Click("UserAdd_Click");
+                UserAdd add = ui.Owned<UserAdd>();
+                Application.DoEvents();
+                Ui.Part<ComboBox>(add, "Select").SelectedItem = "Группа(4)";
+                Ui.Part<ComboBox>(add, "Group").SelectedItem = "M21";
+                Ui.Part<TextBox>(add, "Number").Text = "5";
+                Ui.Part<TextBox>(add, "UID").Text = "900";
+                Ui.Part<RadioButton>(add, "StartTime").Checked = true;
+                Ui.Part<MaskedTextBox>(add, "TimeStart").Text = "10:05:00";
+                foreach (int i in new[] { 1, 2, 4 })
+                    Ui.Part<TextBox>(add, "UserName" + i).Text = "Член" + i;
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal(Color.Red, Ui.Part<Label>(add, "label2").ForeColor);
+                Assert.Equal(2L, ui.Scalar("SELECT COUNT(*) FROM users"));
+
+                Ui.Part<TextBox>(add, "UserName3").Text = "Член3";
+                Ui.Part<ComboBox>(add, "UserPol2").SelectedItem = "Ж";
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal("Член1,Член2,Член3,Член4", ui.Scalar("SELECT NAME FROM users WHERE NUMBER = 5"));
+                Assert.Equal("-,Ж,-,-", ui.Scalar("SELECT POL FROM users WHERE NUMBER = 5"));
+                Assert.Equal("4", ui.Scalar("SELECT INFO FROM users WHERE NUMBER = 5"));
+                Assert.Equal("", Ui.Part<TextBox>(add, "UserName4").Text);
+
+                Ui.Part<ComboBox>(add, "Select").SelectedItem = "Связка";
+                Ui.Part<TextBox>(add, "UserName1").Text = "Первый";
+                Ui.Part<TextBox>(add, "UserName2").Text = "Второй";
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal("Первый,Второй", ui.Scalar("SELECT NAME FROM users WHERE NUMBER = 6"));
+                Assert.Equal("2", ui.Scalar("SELECT INFO FROM users WHERE NUMBER = 6"));
+                add.Close();
+
+                DataGridView grid = ui.Form.dataGridView2;
+                Assert.Equal("8", ui.Get<ToolStripLabel>("label22").Text);
+                Assert.Same(Properties.Resources.Open1.GetType(), grid["C1", 2].Value.GetType());
+                ui.Call("dataGridView2_CellClick", grid, new DataGridViewCellEventArgs(0, 2));
+                Assert.Equal(8, grid.RowCount);
+                Assert.Equal("Член4", grid["NAME", 6].Value);
+                Assert.Equal("Первый,Второй", grid["NAME", 7].Value);
+                ui.Call("dataGridView2_CellClick", grid, new DataGridViewCellEventArgs(0, 2));
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal("Первый,Второй", grid["NAME", 3].Value);
+
+                ui.Call("dataGridView2_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["STATUS"].Index, 2));
+                Assert.Equal("4", ui.Get<ToolStripLabel>("label27").Text);
+            }
+        }
+
+        [Fact]
+        public void AParticipantStartedByTheStationsMarkIsAddedWithoutAStartTime()
+        {
+            using (Ui ui = Opened())
+            {
+                ui.Click("UserAdd_Click");
+                UserAdd add = ui.Owned<UserAdd>();
+                Application.DoEvents();
+                Ui.Part<TextBox>(add, "UserName1").Text = "Сидоров";
+                Ui.Part<ComboBox>(add, "Group").SelectedItem = "M21";
+                Ui.Part<TextBox>(add, "Number").Text = "3";
+                Ui.Part<RadioButton>(add, "StartStations").Checked = true;
+                Ui.Part<MaskedTextBox>(add, "TimeStart").Text = "";
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal("Участник добален", Ui.Part<ToolStripStatusLabel>(add, "toolStripStatusLabel1").Text);
+                Assert.Equal("True", ui.Scalar("SELECT [STATION MARKER] FROM users WHERE NUMBER = 3").ToString());
+                add.Close();
+            }
+        }
+
+        [Fact]
         public void TheStartTimeMaskKeepsHoursMinutesAndSecondsInRange()
         {
             MaskedTextBox box = new MaskedTextBox { Mask = "00:00:00", Text = "27:75:61" };
@@ -190,10 +280,13 @@ namespace OrienteeringStation.Tests
                 find.PerformClick();
                 Assert.Equal(2, ui.Form.DGVCells.Count);
                 Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Assert.Equal("Поиск: 1 из 2", search.Text);
                 find.PerformClick();
                 Assert.Equal(1, grid.CurrentCell.RowIndex);
+                Assert.Equal("Поиск: 2 из 2", search.Text);
                 find.PerformClick();
                 Assert.Equal(0, grid.CurrentCell.RowIndex);
+                Assert.Equal("Поиск: 1 из 2", search.Text);
 
                 ui.Call("dataGridView2_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(1, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Empty(ui.Form.DGVCells);
@@ -257,9 +350,14 @@ namespace OrienteeringStation.Tests
         {
             using (Ui ui = Opened())
             {
+                ui.Sql("UPDATE users SET STATUS = 'True';");
+                ui.Form.loadData2();
+                Assert.Equal("2", ui.Get<ToolStripLabel>("label27").Text);
                 ui.Answering(() => ui.Click("button10_Click"), DialogResult.Yes);
                 Assert.Equal(0L, ui.Scalar("SELECT COUNT(*) FROM users"));
                 Assert.Equal(0, ui.Form.dataGridView2.RowCount);
+                Assert.Equal("0", ui.Get<ToolStripLabel>("label22").Text);
+                Assert.Equal("0", ui.Get<ToolStripLabel>("label27").Text);
             }
         }
     }

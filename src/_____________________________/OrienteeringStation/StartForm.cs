@@ -463,8 +463,8 @@ namespace OrienteeringStation
                     {
                         reg += int.Parse(dataGridView2.Rows[i].Cells["INFO"].Value.ToString());
                     }
-                    label22.Text = reg.ToString();
                 }
+                label22.Text = reg.ToString();
                 updateRegisers();
             }
             catch (Exception eMain)
