@@ -366,7 +366,6 @@ namespace OrienteeringStation
         {
             if (SqlConnection != null)
             {
-                loadData();
                 if (dataGridView1.Columns.Count > 5)
                 {
                     ReloadInfo();

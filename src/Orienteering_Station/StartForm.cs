@@ -70,15 +70,11 @@ namespace OrienteeringStation
 				}
 			}
 			loadData();
-			int _CoutUID = 0;
+			command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
+			command.Parameters.AddWithValue("@number", _UID);
+			int _CoutUID = Convert.ToInt32(command.ExecuteScalar());
+			command.Parameters.Clear();
 			DataRow _row = null;
-			for (int i = 0; i < DataSet.Tables["result"].Rows.Count; i++)
-			{
-				if (int.Parse(DataSet.Tables["result"].Rows[i]["NUMBER"].ToString()) == int.Parse(_UID))
-				{
-					_CoutUID = 1;
-				}
-			}
 			_row = DataSet.Tables["result"].NewRow();
 
 			_row["UID"] = Result[0];
@@ -427,15 +423,20 @@ namespace OrienteeringStation
                                                             "Ошибок: " + _ostkp, "Печать", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
 				{
+					string view = SelectG;
+					SelectG = _row["GROUP"].ToString();
+					loadData();
 					for (int i = 0; i <dataGridView1.Rows.Count; i++)
 					{
-						if(dataGridView1.Rows[i].Cells["NUMBER"].Value.ToString().Contains(int.Parse(_UID).ToString()))
+						if(int.Parse(dataGridView1.Rows[i].Cells["NUMBER"].Value.ToString()) == int.Parse(_UID))
 						{
 							PrintRow =i;
 							break;
 						}
 					}
 					PrintData();
+					SelectG = view;
+					loadData();
 				}
 			}
 		}

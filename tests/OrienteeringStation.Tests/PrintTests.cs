@@ -42,6 +42,8 @@ namespace OrienteeringStation.Tests
                         logo.Save(image);
                     }
                     Properties.Settings.Default.ImageDown = image;
+                    ui.Sql("INSERT INTO users VALUES ('Козлов', 12, 'I', '1990', 'М', 'M21', 'Клуб', 790, '10:04:00', 'False', 'True', '1');");
+                    ResultTests.Read(ui, "790,31,32,33,10:10:00,10:20:00,10:55:00,;");
                     ResultTests.Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
                     ResultTests.Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
                     Ui.Select(ui.Form.dataGridView1, ("NAME", ui.Form.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMBER"].Value.ToString() == "1").Index));
@@ -49,7 +51,9 @@ namespace OrienteeringStation.Tests
                     Assert.Same(ui.Form.printDialog1, Properties.Settings.Default.PrinerDialogSettings);
 
                     Properties.Settings.Default.Print = true;
-                    ResultTests.Read(ui, "779,31,32,33,10:05:00,10:20:00,10:40:00,;", DialogResult.Yes);
+                    ui.Call("ClassResaultRender");
+                    ui.Get<ToolStripComboBox>("CLASSRESULT").SelectedItem = "W21";
+                    ResultTests.Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;", DialogResult.Yes);
                     Assert.Contains(ui.Messages, m => m.StartsWith("Печать: Напечать результат?"));
                 }
             }
@@ -67,12 +71,12 @@ namespace OrienteeringStation.Tests
             Assert.Equal(2, pdfs.Length);
             Thread.Sleep(1000);
             string pdf = pdfs.First(f => Run("pdftotext", "\"" + f + "\" -").Contains("Номер Чипа: 777"));
-            Assert.Contains("Номер Чипа: 779", Run("pdftotext", "\"" + pdfs.First(f => f != pdf) + "\" -"));
+            Assert.Contains("Номер Чипа: 778", Run("pdftotext", "\"" + pdfs.First(f => f != pdf) + "\" -"));
             string text = Run("pdftotext", "-layout \"" + pdf + "\" -");
             foreach (string part in new[] { "Иванов", "Группа: M21", "Комманда: Клуб", "Номер: 1", "Номер Чипа: 777",
                                             "Старт:", "10:00:00.00", "31", "00:10:00", "10:00", "33", "00:30:00",
                                             "Финиш:", "10:30:00.00", "Резульат:", "00:30:00.00", "Отметка:", "OK",
-                                            "Предварительные результат", "Место: 1 из 3", "1. Иванов", "2. Петров" })
+                                            "Предварительные результат", "Место: 1 из 4", "1. Иванов", "2. Петров" })
             {
                 Assert.Contains(part, text);
             }

@@ -189,21 +189,44 @@ namespace OrienteeringStation.Tests
         {
             using (Ui ui = Event())
             {
+                Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
                 Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
-                ui.Sql("UPDATE result SET KP2 = '39,10:20:00.00', TIME = '';");
-                ui.Form.loadData();
-                Ui.Select(ui.Form.dataGridView1, ("NAME", 0));
+                ui.Sql("UPDATE settings SET KP2 = '39' WHERE COMMAND = 'M21'; UPDATE result SET TIME = '';");
+                Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 1)));
                 ui.Click("button1_Click_1");
                 Assert.Equal("СНЯТИЕ", Cell(ui, 1, "RESULT"));
                 Assert.Equal("00:30:00.00", Cell(ui, 1, "TIME"));
+                Assert.Equal("OK", Cell(ui, 2, "RESULT"));
+                Assert.Equal("", Cell(ui, 2, "TIME"));
 
-                ui.Sql("UPDATE result SET KP3 = '33,10:40:00.00', TIME = '';");
+                ui.Sql("UPDATE settings SET KP2 = '32' WHERE COMMAND = 'M21'; UPDATE result SET KP3 = '33,10:40:00.00', TIME = '' WHERE NUMBER = 1;");
                 ui.Form.loadData();
-                Ui.Select(ui.Form.dataGridView1, ("NAME", 0));
+                Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 1)));
                 ui.Click("времяToolStripMenuItem_Click");
                 Assert.Equal("00:30:00.00", Cell(ui, 1, "TIME"));
+                Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 1)));
                 ui.Click("времяИКПToolStripMenuItem_Click");
                 Assert.Equal("00:40:00.00", Cell(ui, 1, "TIME"));
+            }
+        }
+
+        [Fact]
+        public void WithTheViewOnOneGroupReadoutsAndRadioMarksOfAnotherGroupAreSaved()
+        {
+            using (Ui ui = Event())
+            {
+                ui.Call("ClassResaultRender");
+                ui.Get<ToolStripComboBox>("CLASSRESULT").SelectedItem = "W21";
+                Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
+                Read(ui, "777,31,32,33,10:10:00,10:20:00,10:35:00,;");
+                Assert.Equal("00:35:00.00", Cell(ui, 1, "TIME"));
+                Read(ui, "R,778,32,10:20:00,1;");
+                Read(ui, "R,778,33,10:30:00,2;");
+                Assert.Equal("33,10:30:00", Cell(ui, 2, "KP3"));
+                Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
+                Assert.Equal("00:45:00.00", Cell(ui, 2, "TIME"));
+                Assert.DoesNotContain(ui.Messages, m => m.Contains("#201"));
+                Assert.Equal(0, ui.Form.dataGridView1.RowCount);
             }
         }
 
@@ -329,6 +352,30 @@ namespace OrienteeringStation.Tests
                 Assert.StartsWith("150", places[8, 1].Value.ToString());
                 Assert.Equal("-", places[7, 2].Value);
                 window.Close();
+            }
+        }
+
+        [Fact]
+        public void ARunnerWithoutATimeTakesNoPlaceInTheWindowOrThePersonalExport()
+        {
+            using (Ui ui = Event())
+            {
+                Read(ui, "778,;", DialogResult.OK);
+                Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
+                ui.Click("toolStripButton1_Click");
+                Result window = ui.Owned<Result>();
+                Application.DoEvents();
+                DataGridView places = window.dataGridView1;
+                Assert.Equal("Иванов", places[1, 0].Value);
+                Assert.Equal("1", places[7, 0].Value.ToString());
+                Assert.Equal("Петров", places[1, 1].Value);
+                Assert.Equal("-", places[7, 1].Value);
+                window.Close();
+
+                Properties.Settings.Default.TurSorew = true;
+                string[] sheet = Export(ui);
+                Assert.Equal(new[] { "2", "Петров" }, sheet[3].Split('\t').Take(2));
+                Assert.Equal("-", sheet[3].Split('\t')[7]);
             }
         }
 

@@ -134,7 +134,8 @@ namespace OrienteeringStation
                 Preview.Tables[i].Columns.Add("Выполенный норматив");
 
                 DataView DV = Results.Tables[i].DefaultView;
-                DV.Sort = "RESULT ASC, TIME ASC";
+                Results.Tables[i].Columns.Add("NOTIME", typeof(bool), "ISNULL(TIME, '') = ''");
+                DV.Sort = "NOTIME ASC, RESULT ASC, TIME ASC";
 
                 for (int j = 0; j < DV.Count; j++)
                 {
@@ -154,7 +155,7 @@ namespace OrienteeringStation
                     Preview.Tables[i].Rows[j][4] = userset.Tables[0].Rows[0]["COMMAND"];
                     Preview.Tables[i].Rows[j][5] = DV[j]["TIME"];
 
-                    if (DV[j]["RESULT"].ToString() != "СНЯТИЕ")
+                    if (DV[j]["RESULT"].ToString() != "СНЯТИЕ" && DV[j]["TIME"].ToString() != "")
                     {
                         Preview.Tables[i].Rows[j][6] = DV[j]["TIME"];
                         Preview.Tables[i].Rows[j][7] = j + 1;
@@ -170,7 +171,7 @@ namespace OrienteeringStation
                     }
                     else
                     {
-                        Preview.Tables[i].Rows[j][6] = "СНЯТИЕ";
+                        Preview.Tables[i].Rows[j][6] = DV[j]["RESULT"].ToString() == "СНЯТИЕ" ? "СНЯТИЕ" : "";
                         Preview.Tables[i].Rows[j][7] = "-";
                         Preview.Tables[i].Rows[j][8] = "-";
                     }

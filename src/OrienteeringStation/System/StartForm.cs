@@ -469,18 +469,12 @@ namespace OrienteeringStation
                                 #endregion
                                 #region Проверка на наличие в таблице
                                 loadData();
-                                int P = 0;
+                                command.CommandText = "SELECT COUNT(*) FROM result WHERE UID = @uid;";
+                                command.Parameters.Clear();
+                                command.Parameters.AddWithValue("@uid", PO[1]);
+                                int P = Math.Min(Convert.ToInt32(command.ExecuteScalar()), 1);
+                                command.Parameters.Clear();
                                 DataRow dataRow = null;
-                                for (int row = 0; row < dataGridView1.Rows.Count; row++)
-                                {
-                                    if (int.Parse(dataGridView1.Rows[row].Cells["UID"].Value.ToString()) ==
-                                        int.Parse(PO[1]))
-                                    {
-                                        dataRow = DataSet.Tables["result"].Rows[row];
-                                        P = 1;
-                                        break;
-                                    }
-                                }
 
                                 dataRow = DataSet.Tables["result"].NewRow();
 
