@@ -43,6 +43,7 @@ namespace OrienteeringStation.Tests
                     }
                     Properties.Settings.Default.ImageDown = image;
                     ui.Sql("INSERT INTO users VALUES ('Козлов', 12, 'I', '1990', 'М', 'M21', 'Клуб', 790, '10:04:00', 'False', 'True', '1');");
+                    ResultTests.Read(ui, "779,;", DialogResult.OK);
                     ResultTests.Read(ui, "790,31,32,33,10:10:00,10:20:00,10:55:00,;");
                     ResultTests.Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
                     ResultTests.Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
@@ -80,6 +81,7 @@ namespace OrienteeringStation.Tests
             {
                 Assert.Contains(part, text);
             }
+            Assert.DoesNotContain("Сидоров", text);
             Assert.Contains("image", Run("pdfimages", "-list \"" + pdf + "\""));
         }
     }

@@ -179,6 +179,12 @@ namespace OrienteeringStation.Tests
                 Assert.Equal(1L, ui.Scalar("SELECT COUNT(*) FROM result"));
                 Assert.Equal("32,10:20:00", Cell(ui, 1, "KP2"));
                 Assert.Equal("33,10:30:00", Cell(ui, 1, "KP4"));
+                ui.Sql("UPDATE users SET UID = 791 WHERE NUMBER = 1;");
+                Read(ui, "R,791,31,10:10:00,0;");
+                Assert.DoesNotContain(ui.Messages, m => m.Contains("#201"));
+                Assert.Equal(1L, ui.Scalar("SELECT COUNT(*) FROM result"));
+                Assert.Equal("31,10:10:00", Cell(ui, 1, "KP1"));
+                Assert.Equal("791", Cell(ui, 1, "UID"));
                 Read(ui, "R,999,33,10:30:00,0;");
                 Assert.Contains("незарегистрированным чипом", ui.Get<RichTextBox>("richTextBox1").Text);
             }

@@ -469,9 +469,9 @@ namespace OrienteeringStation
                                 #endregion
                                 #region Проверка на наличие в таблице
                                 loadData();
-                                command.CommandText = "SELECT COUNT(*) FROM result WHERE UID = @uid;";
+                                command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
                                 command.Parameters.Clear();
-                                command.Parameters.AddWithValue("@uid", PO[1]);
+                                command.Parameters.AddWithValue("@number", DataSet3.Tables["users"].Rows[0]["NUMBER"]);
                                 int P = Math.Min(Convert.ToInt32(command.ExecuteScalar()), 1);
                                 command.Parameters.Clear();
                                 DataRow dataRow = null;
