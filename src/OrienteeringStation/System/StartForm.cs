@@ -472,7 +472,7 @@ namespace OrienteeringStation
                                 command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
                                 command.Parameters.Clear();
                                 command.Parameters.AddWithValue("@number", DataSet3.Tables["users"].Rows[0]["NUMBER"]);
-                                int P = Math.Min(Convert.ToInt32(command.ExecuteScalar()), 1);
+                                int P = Convert.ToInt32(command.ExecuteScalar());
                                 command.Parameters.Clear();
                                 DataRow dataRow = null;
 
