@@ -138,7 +138,7 @@ namespace OrienteeringStation
 
                                     if (incrPercP == intColKP + 1)
                                     {
-                                        int disqual = intColKP - j - 1;
+                                        int disqual = numberOfCP - j;
                                         for (int j2 = 0; j2 < disqual; j2++)
                                         {
                                             j++;
@@ -302,7 +302,7 @@ namespace OrienteeringStation
                                 var TrueFinish = 0;
                                 var MaskFinishOut = MaskFinishSplit.Length - 1;
                                 var incrF = 0;
-                                while (MaskFinishOut >= 0)
+                                while (MaskFinishOut >= 0 && incrF < intColKP)
                                 {
                                     string[] splitCell = dataGridView1.Rows[index2[i]].Cells[intColKP + 5 - incrF].Value.ToString().Split(',');
                                     if (int.Parse(splitCell[0].ToString()) == int.Parse(MaskFinishSplit[MaskFinishOut]))

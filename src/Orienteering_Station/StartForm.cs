@@ -191,7 +191,7 @@ namespace OrienteeringStation
 					}
 					if (j == _CountKP / 2 + 1)
 					{
-						int ind = _KPNumber - i - 1;
+						int ind = _KPNumber - i;
 						for (int f = 0; f < ind; f++)
 						{
 							i++;
@@ -272,7 +272,7 @@ namespace OrienteeringStation
 			}
 			else if (DataSet3.Tables["users"].Rows[0]["STATION MARKER"].Equals(true))
 			{
-				DateTime timeMesuare = DateTime.Parse(Result[_CountKP / 2 + _numberOk + _Errorcou]);
+				DateTime timeMesuare = DateTime.Parse(Result[_CountKP]);
 				DateTime timeStart = DateTime.Parse(Result[_CountKP / 2 + 1]);
 				if (timeStart > timeMesuare)
 				{
@@ -339,7 +339,7 @@ namespace OrienteeringStation
 				   int kp = 0;
 				   int numbKp = arg.Length - 1;
 				   int cnCount= 0;
-				   for(int i = numbKp; i >=0 ; i--)
+				   for(int i = numbKp; i >=0 && cnCount < _CountKP/2; i--)
 				   {
 					   if(int.Parse(Result[_CountKP/2 - cnCount].ToString())==int.Parse(arg[i]))
 						   kp++;

@@ -89,6 +89,8 @@ namespace OrienteeringStation.Tests
                 Assert.Equal("СНЯТИЕ", Cell(ui, 1, "RESULT"));
                 Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
                 Assert.Equal("OK", Cell(ui, 1, "RESULT"));
+                Read(ui, "777,31,32,39,10:10:00,10:20:00,10:30:00,;");
+                Assert.Equal("СНЯТИЕ", Cell(ui, 1, "RESULT"));
                 Properties.Settings.Default.SpecifledOrder = false;
 
                 Properties.Settings.Default.kick = true;
@@ -113,6 +115,10 @@ namespace OrienteeringStation.Tests
                 Read(ui, "778,32,31,33,10:10:00,10:20:00,10:30:00,;");
                 Assert.Equal("СНЯТИЕ", Cell(ui, 2, "RESULT"));
                 Assert.Contains("нарушения порядка финиша", ui.Get<RichTextBox>("richTextBox1").Text);
+                Properties.Settings.Default.MaskFinish = "31,32,33";
+                Read(ui, "778,33,10:30:00,;", DialogResult.OK);
+                Assert.DoesNotContain(ui.Messages, m => m.Contains("#201"));
+                Assert.Equal("33,10:30:00.00", Cell(ui, 2, "KP1"));
             }
         }
 
@@ -122,6 +128,8 @@ namespace OrienteeringStation.Tests
             using (Ui ui = Event())
             {
                 Read(ui, "779,31,32,33,10:05:00,10:20:00,10:30:00,;");
+                Assert.Equal("00:25:00.00", Cell(ui, 3, "TIME"));
+                Read(ui, "779,31,39,32,33,10:05:00,10:10:00,10:20:00,10:30:00,;");
                 Assert.Equal("00:25:00.00", Cell(ui, 3, "TIME"));
                 Read(ui, "777,31,32,33,09:05:00,09:20:00,09:30:00,;", DialogResult.OK);
                 Assert.Contains(ui.Messages, m => m.Contains("Время на станции финаша некорректно"));
@@ -213,6 +221,19 @@ namespace OrienteeringStation.Tests
                 Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 1)));
                 ui.Click("времяИКПToolStripMenuItem_Click");
                 Assert.Equal("00:40:00.00", Cell(ui, 1, "TIME"));
+
+                Properties.Settings.Default.SpecifledOrder = true;
+                ui.Sql("UPDATE result SET KP3 = '', RESULT = 'OK' WHERE NUMBER = 1;");
+                ui.Form.loadData();
+                Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 1)));
+                ui.Click("button1_Click_1");
+                Assert.Equal("СНЯТИЕ", Cell(ui, 1, "RESULT"));
+                Properties.Settings.Default.SpecifledOrder = false;
+                Properties.Settings.Default.SpecifledOrderFinish = true;
+                Properties.Settings.Default.MaskFinish = "30,31,32,33";
+                Ui.Select(ui.Form.dataGridView1, ("NAME", RowOf(ui, 2)));
+                ui.Answering(() => ui.Click("button1_Click_1"), DialogResult.OK);
+                Assert.Equal("СНЯТИЕ", Cell(ui, 2, "RESULT"));
             }
         }
 
