@@ -465,6 +465,10 @@ namespace OrienteeringStation.Tests
                 Assert.Empty(ui.Messages.Skip(1));
                 Assert.Equal("Иванов", Cell(ui, 1, "NAME"));
                 Assert.Equal("(no row)", Cell(ui, 2, "NAME"));
+                while (DateTime.Now.Second == 0)
+                    System.Threading.Thread.Sleep(50);
+                ui.Click("timer3_Tick");
+                Assert.Equal(1000, ui.Get<Timer>("timer3").Interval);
             }
         }
 

@@ -51,6 +51,13 @@ namespace OrienteeringStation.Tests
                 Assert.True(ui.Get<ToolStripStatusLabel>("TrenirovkaOff").Visible);
                 ResultTests.Read(ui, "777,31,32,33,10:10:00,10:20:00,10:25:00,;");
                 Assert.Equal(0L, ui.Scalar("SELECT COUNT(*) FROM trenirovka"));
+
+                ui.Sql("INSERT INTO trenirovka (NAME, [GROUP], TIME) VALUES ('Иванов', 'M21', '00:20:00.00'), ('Петров', 'W21', '00:21:00.00'), ('Иванов', 'W21', '00:22:00.00')" +
+                       string.Concat(Enumerable.Range(0, 100).Select(i => $", ('R{i}', 'M21', '00:30:00.00')")));
+                ui.Answering(() => ui.Call("reloadTreny"), DialogResult.OK);
+                ui.Call("dataGridView4_ColumnHeaderMouseClick", grid, null);
+                Assert.Equal(Color.Lime, grid.Rows[2].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Lime, grid.Rows[102].DefaultCellStyle.BackColor);
             }
         }
     }

@@ -514,7 +514,7 @@ namespace OrienteeringStation
            
                 if (timeNow.Second==0)
                 {
-                    timer3.Interval = 60000;
+                    timer3.Interval = 60000 - timeNow.Millisecond;
                     if (SqlConnection != null)
                     {
                         command.CommandText = "SELECT * FROM users WHERE \"TIME START\" = @timeStart";
@@ -537,6 +537,8 @@ namespace OrienteeringStation
                         }               
                     }
                 }
+                else
+                    timer3.Interval = 1000;
             }
         }
         //*********************************************************************************
@@ -747,8 +749,8 @@ namespace OrienteeringStation
 
         private void PickResult()
         {
-            string[] for_del = new string[100];
-            string[] for_del2 = new string[100];
+            string[] for_del = new string[dataGridView4.RowCount];
+            string[] for_del2 = new string[dataGridView4.RowCount];
             int index_fordel = 0;      
             string ch1 = "";
             string ch2 = "";
@@ -759,7 +761,7 @@ namespace OrienteeringStation
                 DateTime BEST = DateTime.Parse("23:59:59");
                 int indexRow = 0;
                 if ((ch1 != dataGridView4.Rows[i].Cells["NAME"].Value.ToString() ||  ch2 != dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()) &
-                    !(for_del.Contains(dataGridView4.Rows[i].Cells["NAME"].Value.ToString()) && for_del2.Contains(dataGridView4.Rows[i].Cells["GROUP"].Value.ToString())))
+                    !Enumerable.Range(0, index_fordel).Any(k => for_del[k] == dataGridView4.Rows[i].Cells["NAME"].Value.ToString() && for_del2[k] == dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()))
                 {
                     ch1 = dataGridView4.Rows[i].Cells["NAME"].Value.ToString();
                     ch2 = dataGridView4.Rows[i].Cells["GROUP"].Value.ToString();                    
