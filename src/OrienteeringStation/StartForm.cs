@@ -600,7 +600,7 @@ namespace OrienteeringStation
             int countSTATUS = 0;
             for (int i = 0; i < dataGridView2.Rows.Count; i++)
             {
-                if (bool.Parse(dataGridView2.Rows[i].Cells["STATUS"].Value.ToString()))
+                if (bool.Parse(dataGridView2.Rows[i].Cells["STATUS"].Value.ToString()) && dataGridView2.Rows[i].Cells["INFO"].Value.ToString() != "-")
                 {
                     countSTATUS = countSTATUS + int.Parse(dataGridView2.Rows[i].Cells["INFO"].Value.ToString());
                 }

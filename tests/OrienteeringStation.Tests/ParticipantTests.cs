@@ -252,7 +252,7 @@ namespace OrienteeringStation.Tests
         {
             using (Ui ui = Opened())
             {
-                ui.Sql("INSERT INTO users VALUES ('Сидоров,Козлов', 3, 'I,II', '1991,1992', 'М,М', 'M21', 'Команда', 779, '10:02:00', 'False', 'False', '2');");
+                ui.Sql("INSERT INTO users VALUES ('Сидоров,Козлов', 3, 'I,II', '1991,1992', 'М,М', 'M21', 'Команда', 779, '10:02:00', 'False', 'True', '2');");
                 ui.Form.loadData2();
                 DataGridView grid = ui.Form.dataGridView2;
                 Assert.Same(Properties.Resources.Open1.GetType(), grid["C1", 2].Value.GetType());
@@ -261,6 +261,9 @@ namespace OrienteeringStation.Tests
                 Assert.Equal("Сидоров", grid["NAME", 3].Value);
                 Assert.Equal("Козлов", grid["NAME", 4].Value);
                 Assert.Equal("-", grid["INFO", 4].Value);
+                ui.Answering(() => ui.Call("dataGridView2_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["STATUS"].Index, 0)), DialogResult.OK);
+                Assert.DoesNotContain(ui.Messages, m => m.Contains("#209"));
+                Assert.Equal("3", ui.Get<ToolStripLabel>("label27").Text);
                 ui.Call("dataGridView2_CellClick", grid, new DataGridViewCellEventArgs(0, 2));
                 Assert.Equal(3, grid.RowCount);
                 Assert.Equal(3L, ui.Scalar("SELECT COUNT(*) FROM users"));

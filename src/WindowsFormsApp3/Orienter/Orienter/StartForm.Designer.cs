@@ -130,6 +130,7 @@ namespace OrienteeringStation
         }
         private void richTextBox1_TextChanged(object sender, System.EventArgs e)
         {
+            int selectionStart = richTextBox1.SelectionStart, selectionLength = richTextBox1.SelectionLength;
             string s = "NUMBER:";
             for (int ix = 0; ix <= richTextBox1.Text.Length - s.Length; ix += s.Length)
             {
@@ -169,6 +170,7 @@ namespace OrienteeringStation
                 richTextBox1.SelectionLength = s.Length + 6;
                 richTextBox1.SelectionColor = System.Drawing.Color.Red;
             }
+            richTextBox1.Select(selectionStart, selectionLength);
         }
         private void dataGridView1_DoubleClick(object sender, System.EventArgs e)
         {
