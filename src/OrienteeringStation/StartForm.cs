@@ -1,976 +1,544 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using ClassGraphics;
+using Elements;
+using OrienteeringStation.Properties;
+using System.Drawing.Printing;
+
 namespace OrienteeringStation
 {
     public partial class StartForm : Form
     {
-        private void MenuStripList1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
-        {       
-            if(dataGridView1.SelectedCells.Count == 1)
-            {
-                string headerTex = dataGridView1.SelectedCells[0].OwningColumn.HeaderText;
-                int index_row = dataGridView1.SelectedCells[0].RowIndex;
-                if (headerTex.Contains("KP"))
-                {
-                    EditItem.Visible = true;
+        #region Перменные
+        #region Строки
+        private string TextSort = "";
+        private string POTi;
+        private Preview preview = new Preview();
+        #endregion
+        #region Data
+        public SQLiteConnection SqlConnection;
+        private SQLiteDataAdapter ExportToExcel;
+        private SQLiteDataAdapter Trenirovka;
+        private SQLiteDataAdapter adapter;
+        private SQLiteDataAdapter adapter2;
+        private SQLiteDataAdapter adapter3;
+        private SQLiteDataAdapter adapter4;
+        private SQLiteDataAdapter adapter5;
+        private SQLiteDataAdapter adapter7;
+        private DataSet DataSet;
+        private DataSet DataSet1;
+        private DataSet DataSet2;
+        private DataSet DataSet3;
+        private DataSet DataSet4;
+        private DataSet DataSet5;
+        private DataSet ExportExcel;
+        private DataSet TrenirUser;
+        #endregion
+        #region BindigSourse
+        private BindingSource bindingSource1 = new BindingSource();
+        private BindingSource bindingSource2 = new BindingSource();
+        private BindingSource bindingSource3 = new BindingSource();
+        #endregion
 
-                    InsertData.Visible = true;
-                    DeleteData.Visible = true;
-                    ClearData.Visible = true;
-                }
-                else if (headerTex.Contains("RESULT"))
-                {
-                    EditItem.Visible = true;
-                }
-                else if (headerTex.Contains("TIME"))
-                {
-                    EditItem.Visible = true;
-                }
-                ReloadRow.Visible = true;
-                ReloadRow.Visible = true;
-                EditRow.Visible = true;
-                PrintSplits.Visible = true;
-                e.Cancel = false;
-            }
-            else if(dataGridView1.SelectedCells.Count > 1)
-            {
-                int index_row = 0;
-                int index_column = 0;
-                List<int> indexes_row = new List<int>();
-                List<string> indexes_column = new List<string>();
-                for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
-                {
-                    if (!indexes_row.Contains(dataGridView1.SelectedCells[i].RowIndex))
-                    {
-                        index_row++;
-                        indexes_row.Add(dataGridView1.SelectedCells[i].RowIndex);
-                    }
-                };
-                for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
-                {
-                    if (!indexes_column.Contains(dataGridView1.SelectedCells[i].OwningColumn.HeaderText))
-                    {
-                        index_column++;
-                        indexes_column.Add(dataGridView1.SelectedCells[i].OwningColumn.HeaderText);
-                    }
-                };
-                
-                if (index_row == 1 & index_column > 1)
-                {
-                    EditRow.Visible = true;
-                    ReloadRow.Visible = true;
-                    e.Cancel = false;
-                }
-                else if (index_row > 1 & index_column == 1)
-                {
-                    if (indexes_column.Contains("TIME"))
-                    {
-                        SummTime.Visible = true;
-                    }
-                }
-                else { }
-                ReloadRow.Visible = true;
-                
+        #region Bool
+        public SQLiteCommand command;
+        private bool Treny;
+        private bool Start;
+        #endregion
+        #region int    
+        private int PrintRow;
+        private int CreateColumns;
+        private int[] Row = new int[10];
+        private int LastRowDS = -1;
+        private int LastRowDGW = -1;
+        private int LastColumnClick = -2;
+        private int LastCells = -1;
+        private int Lenght;
+        private int LastCollections;
+        public int LX, LY, col;
+        private string SelectG = "";
+        #endregion
+        #region Other
+        private DataGridViewCell clickedCell;
+        public List<DataGridViewCell> DGVCells = new List<DataGridViewCell>();
+        public bool SelectionChangedDGV2 = true;
+        #endregion
+        #region Analost's
+        private DateTime GTime;
+        public string ReturnComments = "";
+        #endregion
+        #region Analost's2
+        private ResultAdd ResultAdd;
+        public int[] LastClickCell = new int[2];
+        #endregion
+        #region Элементы формы
+        private System.ComponentModel.IContainer components;
+        private Timer timer1;
+        private OpenFileDialog openFileDialog1;
+        private SaveFileDialog saveFileDialog1;
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem подключитьСтанциюToolStripMenuItem;
+        private ToolStripMenuItem подключитьToolStripMenuItem;
+        private ToolStripMenuItem отключитьToolStripMenuItem;
+        private ToolStripMenuItem файлToolStripMenuItem;
+        private ToolStripMenuItem подключитьБДToolStripMenuItem;
+        private TabPage tabPage4;
+        private TextBox textBox24;
+        private RichTextBox richTextBox2;
+        private Button button17;
+        private Button button14;
+        private Label label17;
+        private Label label19;
+        private Label label16;
+        private Label label15;
+        private Label label20;
+        private Label label14;
+        private Button button13;
+        private TabPage tabPage3;
+        private TabPage tabPage2;
+        private TabPage tabPage1;
+        private RichTextBox richTextBox1;
+        private TabControl tabControl1;
+        private ToolStripMenuItem создатьБДToolStripMenuItem;
+        private Timer timer2;
+        private PrintPreviewDialog printPreviewDialog1;
+        private ToolStripMenuItem отключитьБДToolStripMenuItem;
+        private Label label23;
+        private TextBox textBox4;
+        private Button button4;
+        private Timer timer3;
+        private TabPage tabPage5;
+        private DataGridView dataGridView4;
+        private Button button3;
+        private CheckBox checkBox3;
+        private CheckBox checkBox2;
+        private Label label18;
+        private CheckBox checkBox6;
+        private CheckBox checkBox5;
+        private CheckBox checkBox4;
+        private TabPage tabPage6;
+        private Panel panel6;
+        private Label label11;
+        private Panel panel7;
+        private Label label46;
+        private Label label45;
+        private CheckBox checkStatus;
+        private CheckBox checkCommand;
+        private CheckBox checkTimeStart;
+        private CheckBox checkName;
+        private CheckBox checkGroup;
+        private CheckBox checkUID;
+        private CheckBox checkNumber;
+        private Label label49;
+        private Timer timer4;
+        private FlowLayoutPanel flowLayoutPanel1;
+        private Button button11;
+        private ToolStripMenuItem настройкиToolStripMenuItem;
+        private ToolStripMenuItem информацияОбУчаникахToolStripMenuItem;
+        private ToolStripMenuItem переносСтартаToolStripMenuItem;
+        private ToolStripMenuItem общиеНатройкиToolStripMenuItem;
+        private ToolStripMenuItem планированиеДистанцииToolStripMenuItem;
+        private ToolStripMenuItem открытьToolStripMenuItem;
+        private ContextMenuStrip MenuStripList3;
+        private ToolStrip toolStrip1;
+        private StatusStrip statusStrip1;
+        private ToolStripStatusLabel StatusUpdate;
+        private ToolStripProgressBar toolStripProgressBar1;
+        private ToolStripStatusLabel MastersOn;
+        private ToolStripStatusLabel MastersOff;
+        private ToolStripStatusLabel TrenirovkaOn;
+        private ToolStripStatusLabel TrenirovkaOff;
+        private ToolStripStatusLabel StatusToExportExcel;
+        private ToolStripStatusLabel StatusLoad;
+        private ToolStripStatusLabel Create;
+        private ToolStripStatusLabel StationsSettings;
+        private ToolStripStatusLabel Print;
+        private ToolStripButton RowAdd;
+        private ToolStripButton RowDelete;
+        private ToolStripButton TrenirovkaOnOff;
+        private ToolStripButton toolStripStationConnection;
+        private ToolStripButton toolStripButton6;
+        private ToolStripButton StationsDisconnect;
+        private ToolStripButton toolStripButton7;
+        private ToolStripButton PlaninigDistance;
+        public System.IO.Ports.SerialPort serialPort1;
+        public System.IO.Ports.SerialPort serialPort2;
+        private ToolStripButton TableDelete;
+        private ToolStripButton ExportTable;
+        private ToolStripComboBox CLASSRESULT;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripSeparator toolStripSeparator4;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripLabel label27;
+        private ToolStripLabel toolStripLabel3;
+        private ToolStripSeparator toolStripSeparator5;
+        private ToolStripLabel label32;
+        private ToolStripLabel toolStripLabel1;
+        private MenuStrip menuStrip2;
+        private ToolStripMenuItem консольToolStripMenuItem;
+        private SplitContainer splitContainerResult;
+        private ToolStripMenuItem очиститьКонсольToolStripMenuItem;
+        private ToolStripButton PrintSplit;
+        private BindingSource bindingSource4;
+        public DataGridView dataGridView1;
+        private ToolStripLabel label22;
+        private ToolStripLabel toolStripLabel2;
+        private ToolStripSeparator toolStripSeparator6;
+        private ContextMenuStrip MenuStripList1;
+        private ToolStripMenuItem SummTime;
+        private ToolStripMenuItem EditItem;
+        private ToolStripMenuItem EditRow;
+        private ToolStripMenuItem ReloadRow;
+        private ToolStripMenuItem времяToolStripMenuItem;
+        private ToolStripMenuItem времяИКПToolStripMenuItem;
+        private ToolStripMenuItem DeleteRow;
+        private ToolStripButton ColumnsDelete;
+        private ToolStripButton ColumnsAdd;
+        private ToolStripMenuItem PrintSplits;
+        private ToolStripMenuItem InsertData;
+        private ToolStripMenuItem DeleteData;
+        private ToolStripMenuItem ClearData;
+        private ToolStripButton EditRowTS;
+        private ToolStripButton UserAdd;
+        private ToolStripButton UserDelete;
+        private ToolStripSeparator toolStripSeparator7;
+        private SplitContainer splitContainerUser;
+        private MenuStrip menuStrip3;
+        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem ClearLogUsers;
+        private RichTextBox richTextBoxUser;
+        public DataGridView dataGridView2;
+        private DataGridViewImageColumn C1;
+        private DataGridViewImageColumn dataGridViewImageColumn1;
+        private ToolStripButton TabPreview;
+        public DataGridView dataGridView3;
+        private SplitContainer splitContainerDistaince;
+        private MenuStrip menuStrip4;
+        private ToolStripMenuItem ButtonLogDistaince;
+        private ToolStripMenuItem ClearLogDistaince;
+        private RichTextBox richTextBox3;
+        private Button button1;
+        private ToolStripMenuItem планированиеДистанцииToolStripMenuItem1;
+        private ToolStripMenuItem Comment;
+        public PrintDocument printDocument1;
+        public PrintDialog printDialog1;
+        private ContextMenuStrip MenuStripList2;
+        private ToolStripMenuItem CreateUsers;
+        private ToolStripMenuItem nonUsed;
+        private ToolStripMenuItem EditItemUser;
+        private ToolStripMenuItem EditRowUser;
+        private ToolStripMenuItem DeleteRowUser;
+        private ToolStripMenuItem EditRowSettings;
+        private ToolStripMenuItem EditItemSettings;
+        private ToolStripMenuItem DeleteRowSettings;
+        private ToolStripMenuItem AddItemSettings;
+        private ToolStripMenuItem ClearItemSettings;
+        private ToolStripMenuItem CreateRowSettings;
+        private ToolStripSeparator SettingsRow1;
+        private ToolStripSeparator SettingsRow2;
+        private ToolStripMenuItem EditUsers;
+        private ToolStripMenuItem trueToolStripMenuItem;
+        private ToolStripMenuItem falseToolStripMenuItem;
+        #endregion
+        #endregion
 
-                if (dataGridView1.SelectedRows.Count > 0)
-                {
-                   DeleteRow.Visible = true;
-                }
-                if (!indexes_column.Contains("NUMBER") & !indexes_column.Contains("NAME") & !indexes_column.Contains("UID") & !indexes_column.Contains("GROUP") & !indexes_column.Contains("TIME") & !indexes_column.Contains("RESULT"))
-                {
-                    ClearData.Visible = true;    
-                }
-                PrintSplits.Visible = true;
-                e.Cancel = false;
-            } 
+        #region Расположение интерфейса
 
-        }
-        private void MenuStripList1_Closed(object sender, ToolStripDropDownClosedEventArgs e)
-        {
-            DeleteRow.Visible = false;
-            ReloadRow.Visible = false;
-            EditItem.Visible = false;
-            SummTime.Visible = false;
-            EditRow.Visible = false;
-            PrintSplits.Visible = false;
-            InsertData.Visible = false;
-            DeleteData.Visible = false;
-            ClearData.Visible = false;
-        }
-        private void dataGridView1_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        public StartForm()
         {
             try
             {
-                if (e.RowIndex >= 0 & e.ColumnIndex >= 0)
+                InitializeComponent();
+                toolStrip1.Renderer = new MySR();
+                menuStrip1.Renderer = new My_Render();
+                menuStrip2.Renderer = new My_Render();
+                menuStrip3.Renderer = new My_Render();
+                menuStrip4.Renderer = new My_Render();
+                MenuStripList1.Renderer = new My_Render();
+                MenuStripList2.Renderer = new My_Render();
+                MenuStripList3.Renderer = new My_Render();
+                tabControl1.DrawMode = TabDrawMode.OwnerDrawFixed;
+                tabControl1.DrawItem += new DrawItemEventHandler(this.tabControl1_DrawItem);
+                LoadSplitContainer();
+
+            }
+            catch (Exception error1)
+            {
+                System.Windows.Forms.MessageBox.Show("Код ошибки #1" + "\n" + error1.Message, "Ошибка!!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                richTextBox1.Text += "\n•error #1";
+            }
+        }
+
+        private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            Rectangle r = tabControl1.ClientRectangle;
+            StringFormat stringFormat = new StringFormat();
+            stringFormat.LineAlignment = StringAlignment.Center;
+            stringFormat.Alignment = StringAlignment.Center;
+            SolidBrush brush1 = new SolidBrush(Color.FromArgb(43, 43, 43));
+            e.Graphics.FillRectangle(brush1, r);
+            SolidBrush brush;
+            Font font = e.Font;
+            Brush brush2 = new SolidBrush(Color.FromArgb(251, 199, 24));
+            for (int i = 0; i < tabControl1.TabPages.Count; i++)
+            {
+                bool Check = tabControl1.SelectedIndex == i;
+                Rectangle rect = tabControl1.GetTabRect(i);
+                RectangleF rectangl = (RectangleF)tabControl1.GetTabRect(i);
+                if (Check == true)
                 {
-                    if (!dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected & (!((Control.ModifierKeys & Keys.Control) == Keys.Control)))
-                    {
-                        dataGridView1.ClearSelection();
-                        dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
-                    }
-                }
-            }
-            catch { }
-        }
-        private void SummTime_Click(object sender, EventArgs e)
-        {
-            TimeSpan sum = TimeSpan.Zero;
-            for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
-            {
-                string time = dataGridView1.SelectedCells[i].Value.ToString();
-                if (time != "")
-                {
-                    sum = sum.Add(TimeSpan.Parse(time));
-                }
-            }
-            richTextBox1.Text += "\nСумма времени: " + ((int)sum.TotalHours).ToString("00") + sum.ToString(@"\:mm\:ss\.ff");
-        }
-
-        private void EditItem_Click(object sender, EventArgs e)
-        {
-            EditItemResult resultform = new EditItemResult();
-                
-            resultform.Owner = this;
-            resultform.Show();
-                
-            
-        }
-
-        private void InsertData_Click(object sender, EventArgs e)
-        {
-
-            int index_row = dataGridView1.SelectedCells[0].RowIndex;
-            string index_columnText = dataGridView1.SelectedCells[0].OwningColumn.HeaderText;
-            int index_column = dataGridView1.SelectedCells[0].ColumnIndex;
-
-            if (dataGridView1.Rows[index_row].Cells[dataGridView1.ColumnCount - 1].Value.ToString() != "")
-            {      
-                command.CommandText = "ALTER TABLE result ADD KP" + (dataGridView1.ColumnCount - 5).ToString() + " TEXT NULL";
-                command.ExecuteNonQuery();
-                loadData();
-            }
-
-            for (int i = dataGridView1.ColumnCount - 1; i > index_column; i--)
-            {
-                dataGridView1.Rows[index_row].Cells[i].Value = dataGridView1.Rows[index_row].Cells[i-1].Value.ToString();
-                dataGridView1.Rows[index_row].Cells[i - 1].Value = "";
-            }
-            UpdateRow(index_row);
-            loadData();
-            dataGridView1.ClearSelection();
-            dataGridView1.Rows[index_row].Cells[index_columnText].Selected = true;
-        }
-
-        private void ClearData_Click(object sender, EventArgs e)
-        {
-            var a = dataGridView1.SelectedCells;
-            for (int i=0; i < dataGridView1.SelectedCells.Count; i++)
-            {
-                int index_row = dataGridView1.SelectedCells[i].RowIndex;
-                string index_column = dataGridView1.SelectedCells[i].OwningColumn.HeaderText;
-                command.CommandText = $"UPDATE result SET '{index_column}' = '' WHERE NUMBER = @number;";
-                command.Parameters.Clear();
-                command.Parameters.AddWithValue("@number", dataGridView1.Rows[index_row].Cells["NUMBER"].Value.ToString());
-                command.ExecuteNonQuery();
-                command.Parameters.Clear();
-           }
-            loadData();
-            dataGridView1.ClearSelection();
-        }
-
-        private void DeleteData_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                int index_row = dataGridView1.SelectedCells[0].RowIndex;
-                string index_column = dataGridView1.SelectedCells[0].OwningColumn.HeaderText;
-
-
-                for (int i = dataGridView1.SelectedCells[0].ColumnIndex; i < dataGridView1.ColumnCount - 1; i++)
-                {
-                    dataGridView1.Rows[index_row].Cells[i].Value = dataGridView1.Rows[index_row].Cells[i + 1].Value.ToString();
-                    dataGridView1.Rows[index_row].Cells[i + 1].Value = "";
-                }
-                UpdateRow(index_row);
-                loadData();
-                dataGridView1.ClearSelection();
-                dataGridView1.Rows[index_row].Cells[index_column].Selected = true;
-            }
-            catch { }
-            
-        }
-
-        private void UpdateRow(int Row)
-        {
-            string kp_list = "UPDATE result SET";
-            command.Parameters.Clear();
-            for (int i=0; i < dataGridView1.ColumnCount - 6; i++)
-            {
-                if(i == 0)
-                {
-                    kp_list += " KP"+ (i+1).ToString() + " = @kp" + (i + 1).ToString();
+                    e.Graphics.FillRectangle(brush2, rect);
+                    brush = new SolidBrush(Color.Black);
+                    e.Graphics.DrawString(tabControl1.TabPages[i].Text, font, brush, rectangl, stringFormat);
                 }
                 else
                 {
-                    kp_list += ", KP" + (i + 1).ToString() + " = @kp" + (i + 1).ToString();
-                }
-                command.Parameters.AddWithValue("@kp" + (i + 1).ToString(), dataGridView1.Rows[Row].Cells["KP" + (i + 1).ToString()].Value.ToString());
-                
-            }
-
-            kp_list += " WHERE NUMBER = @number";
-            command.Parameters.AddWithValue("@number", dataGridView1.Rows[Row].Cells["NUMBER"].Value.ToString());
-
-            command.CommandText = kp_list;
-            command.ExecuteNonQuery();
-            command.Parameters.Clear();
-        }
-        
-        private void StartForm_Shown(object sender, EventArgs e)
-        {
-            
-            openFileDialog1.FileName = Properties.Settings.Default.FileName;
-            if (openFileDialog1.FileName != "")
-            {
-                if (MessageBox.Show("Работа была завереша до закрытия файла!\nОкрыть файл предыдущий файл?", "Потверждение", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                {
-                    LoadDocument();
-                }
-                else
-                {
-                    Properties.Settings.Default.FileName = "";
-                    Properties.Settings.Default.Save();
+                    brush = new SolidBrush(Color.White);
+                    e.Graphics.DrawString(tabControl1.TabPages[i].Text, font, brush, rectangl, stringFormat);
                 }
             }
+
         }
 
-        private void ColumnsAdd_Click(object sender, EventArgs e)
+
+        private void Check_Connect(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedIndex == 0)
+            if (!serialPort1.IsOpen)
             {
+
+                MastersOff.Visible = true;
+                MastersOn.Visible = false;
+            }
+            if (!serialPort2.IsOpen)
+            {
+                checkBox4.Visible = false;
+                checkBox5.Visible = false;
+                checkBox6.Visible = false;
+                StationsSettings.Visible = false;
+            }
+        }
+        #endregion
+
+        #region Evend's
+
+        #region Общес
+        private void ClicClearLogs1_Click(object sender, EventArgs e)
+        {
+            richTextBox1.Text = "";
+        }
+        #endregion
+        #region Serial's
+
+        private void подключитьToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (OpenStationPort(serialPort1))
+            {
+                MastersOn.Visible = true;
+                MastersOff.Visible = false;
+            }
+            else
+            {
+                MessageBox.Show("Мастер-станция не найдена!\nПроверьте подключение.", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void отключитьToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            serialPort1.Close();
+            Check_Connect(sender, e);
+        }
+
+        private void toolStripButton6_Click(object sender, EventArgs e)
+        {
+            if (OpenStationPort(serialPort2))
+            {
+                StationsSettings.Visible = true;
+            }
+            else
+            {
+                MessageBox.Show("Станция не найдена!\nПроверьте подключение.", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            serialPort2.Close();
+            Check_Connect(sender, e);
+        }
+
+        // первый порт, который удаётся открыть и который не занят другой станцией
+        private bool OpenStationPort(System.IO.Ports.SerialPort port)
+        {
+            if (port.IsOpen)
+            {
+                return true;
+            }
+            foreach (string name in System.IO.Ports.SerialPort.GetPortNames())
+            {
+                if ((serialPort1.IsOpen && serialPort1.PortName == name) || (serialPort2.IsOpen && serialPort2.PortName == name))
+                {
+                    continue;
+                }
                 try
                 {
-                    command.CommandText = "ALTER TABLE result ADD KP" + (dataGridView1.ColumnCount - 5).ToString() + " TEXT NULL";
-                    command.ExecuteNonQuery();
-                    loadData();
+                    port.PortName = name;
+                    port.Open();
+                    return true;
                 }
                 catch
                 {
-                    richTextBox1.Text += "\n•Ошибка в добвлении столбца KP" + (dataGridView1.ColumnCount - 5).ToString();
-                }
-
-            }
-            else if (tabControl1.SelectedIndex == 2)
-            {
-                try
-                {
-                    command.CommandText = "ALTER TABLE settings ADD KP" + (dataGridView3.ColumnCount - 1).ToString() + " TEXT NULL";
-                    command.ExecuteNonQuery();
-                    loadData3();
-                }
-                catch
-                {
-                    richTextBox3.Text += "\nОшибка в добвлении столбца KP" + (dataGridView3.ColumnCount - 1).ToString();
                 }
             }
+            return false;
         }
 
-        private void ColumnsDelete_Click(object sender, EventArgs e)
+        private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            if (tabControl1.SelectedIndex == 0)
-            {
-                if (dataGridView1.ColumnCount > 6)
-                {
-                    for (int i = 0; i < dataGridView1.RowCount; i++)
-                    {
-                        if (dataGridView1.Rows[i].Cells[dataGridView1.ColumnCount - 1].Value.ToString() != "")
-                        {
-                            if (MessageBox.Show("Столбец содержит данные!\nУдалить его?", "Потверждение", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                            {
-                                command.CommandText = "ALTER TABLE result DROP KP" + (dataGridView1.ColumnCount - 6).ToString();
-                                command.ExecuteNonQuery();
-                                loadData();
-                                return;
-                            }
-                            return;
-                        }
-                    }
-
-                    command.CommandText = "ALTER TABLE result DROP KP" + (dataGridView1.ColumnCount - 6).ToString();
-                    command.ExecuteNonQuery();
-                    loadData();
-                }
-            }
-            else if (tabControl1.SelectedIndex == 2)
-            {
-                if (dataGridView3.ColumnCount > 2)
-                {
-                    for (int i = 0; i < dataGridView3.RowCount; i++)
-                    {
-                        if (dataGridView3.Rows[i].Cells[dataGridView3.ColumnCount - 1].Value.ToString() != "")
-                        {
-                            if (MessageBox.Show("Столбец содержит КП!\nУдалить его?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                            {
-                                command.CommandText = "ALTER TABLE settings DROP KP" + (dataGridView3.ColumnCount - 2).ToString();
-                                command.ExecuteNonQuery();
-                                loadData3();
-                                return;
-                            }
-                            return;
-                        }
-                    }
-
-                    command.CommandText = "ALTER TABLE settings DROP KP" + (dataGridView3.ColumnCount - 2).ToString();
-                    command.ExecuteNonQuery();
-                    loadData3();
-                }
-            }
+            string Buff = serialPort1.ReadExisting();
+            this.BeginInvoke(new LineReceivedEvent(LineReceived), Buff);
         }
 
-        private void EditRow_Click(object sender, EventArgs e)
-        {
-            if (tabControl1.SelectedIndex == 0)
-            {
-                EditRowResult resultform = new EditRowResult();
-                resultform.Owner = this;
-                resultform.Show();
-
-            }
-            else if (tabControl1.SelectedIndex == 1)
-            {
-                EditRowUser usersform = new EditRowUser();
-                usersform.Owner = this;
-                usersform.Show();
-            }
-            else if (tabControl1.SelectedIndex == 2)
-            {
-                EditSettings settingsform = new EditSettings(true);
-                settingsform.Owner = this;
-                settingsform.Show();
-            }
-        }
-        private void RowAdd_Click(object sender, EventArgs e)
-        {
-            if (tabControl1.SelectedIndex == 0)
-            {
-                ResultAdd = new ResultAdd();
-                ResultAdd.Owner = this;
-                ResultAdd.Show();
-            }
-            else if (tabControl1.SelectedIndex == 1)
-            {
-                UserAdd_Click(sender, e);
-            }
-            else if (tabControl1.SelectedIndex == 2)
-            {
-                CreateRowSettings_Click(sender, e);
-            }
-        }
-
-        private void RowDelete_Click(object sender, EventArgs e)
-        {
-            if (tabControl1.SelectedIndex == 0)
-            {
-                DeleteRow_Click(sender, e);
-            }
-            else if (tabControl1.SelectedIndex == 1)
-            {
-                UserDelete_Click(sender, e);
-            }
-            else if (tabControl1.SelectedIndex == 2)
-            {
-                DeleteRows();
-            }
-        }
-
-        private void переносСтартаToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            tabControl1.SelectedIndex = 1;
-            textBox4.Focus();
-        }
-
-        private void PlaninigDistance_Click(object sender, EventArgs e)
-        {
-            tabControl1.SelectedIndex = 2;
-        }
-
-        private void времяИКПToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            ReloadInfo();
-        }
-
-        private void времяToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            ReloadTime();
-        }
-
-        private void ReloadTime()
+        private void LineReceived(string POT)
         {
             try
             {
-                int times_count = 0;
-                string columns_selected = dataGridView1.SelectedCells[0].OwningColumn.HeaderText;
-                int indexes_col = dataGridView1.SelectedCells[0].ColumnIndex;
-                List<int> indexes_row = new List<int>();
-                for (int i = 0; i < dataGridView1.SelectedCells.Count; i++)
+                POTi = POTi + POT;
+                if (POTi.Contains("StrartingMasters"))
                 {
-                    if (!indexes_row.Contains(dataGridView1.SelectedCells[i].RowIndex))
-                    {
-                        times_count++;
-                        indexes_row.Add(dataGridView1.SelectedCells[i].RowIndex);
-                    }
-                };
-
-                for (int i = 0; i < times_count; i++)
-                {
-                    int column_true = 0;
-                    int column_false = 0;
-                    int first = 0;
-                    int last = 0;
-                    bool sum = false;
-                    for (int j = 6; j < dataGridView1.ColumnCount; j++)
-                    {
-                        if (dataGridView1.Rows[indexes_row[i]].Cells[j].Value.ToString() == "")
-                        {
-                            column_false++;
-                        }
-                        else
-                        {
-                            column_true++;
-                            if (!sum)
-                            {
-                                first = j;
-                                sum = true;
-                            }
-                            last = j;
-                            sum = true;  
-                        }
-                    }
-
-                    if (sum)
-                    {
-                        string[] kp = dataGridView1.Rows[indexes_row[i]].Cells[first].Value.ToString().Split(',');
-                        string[] kp1 = dataGridView1.Rows[indexes_row[i]].Cells[last].Value.ToString().Split(',');
-                        DateTime d1 = DateTime.Parse(kp[1]);
-                        DateTime d2 = DateTime.Parse(kp1[1]);
-                        command.CommandText = $"UPDATE result SET TIME = '" + DateTime.Parse(d2.Subtract(d1).ToString()).ToString("HH:mm:ss.ff") + "' WHERE NUMBER = @number";
-                        command.Parameters.Clear();
-                        command.Parameters.AddWithValue("@number", dataGridView1.Rows[indexes_row[i]].Cells["NUMBER"].Value.ToString());
-                        command.ExecuteNonQuery();
-                        command.Parameters.Clear();
-                    }
-                }
-                this.loadData();
-            }
-            catch { this.richTextBox1.Text += "\n•Error: #100(Подсчёт времени)\n"; }
-        }
-
-        private void ClearLogUsers_Click(object sender, EventArgs e)
-        {
-            richTextBoxUser.Text = "";
-        }
-
-        private void UserAdd_Click(object sender, EventArgs e)
-        {
-            UserAdd form = new UserAdd();
-            form.Owner = this;
-            form.Show();
-        }
-
-        private void CLASSRESULT_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (SqlConnection != null & tabControl1.SelectedIndex == 0)
-            {
-                if (CLASSRESULT.Text.ToString() != "все")
-                {
-                    SelectG = CLASSRESULT.Text.ToString();
+                    serialPort1.Write("z");
+                    POTi = "";
                 }
                 else
                 {
-                    SelectG = "";
-                }
-                loadData();
-            }
-            else if (SqlConnection != null & tabControl1.SelectedIndex == 1)
-            {
-                if (CLASSRESULT.Text.ToString() != "все")
-                {
-                    SelectG = CLASSRESULT.Text.ToString();
-                }
-                else
-                {
-                    SelectG = "";
-                }
-                loadData2();
-            }
-        }
-
-        private void dataGridView2_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            try
-            {
-                if (DGVCells.Count > 0)
-                {
-                    ClearSearch();
-                }
-                if (e.RowIndex >= 0 & e.ColumnIndex >= 0)
-                {
-                    if (!dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected & (!((Control.ModifierKeys & Keys.Control) == Keys.Control)))
+                    if (POTi.Contains("g"))
                     {
-                        dataGridView2.ClearSelection();
-                        dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
+                        POTi = POTi.Replace("g", ",");
+                        POTi = "";
                     }
-                }
-                if (e.RowIndex == -1 & (!((Control.ModifierKeys & Keys.Control) == Keys.Control)))
-                {
-                    dataGridView2.ClearSelection();
-                }
-                if (e.RowIndex == -1 & e.ColumnIndex >= 0)
-                {
-                    LastColumnClick = e.ColumnIndex;
-                    LastCells = -1;
-                }
 
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Код ошибки #203\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void dataGridView2_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                int index_row = e.RowIndex;
-                if (e.RowIndex >= 0 & e.ColumnIndex >= 0)
-                {
-                    string headerText = dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.HeaderText;
-                    int index_column = e.ColumnIndex;
-
-                    if (headerText == "STATUS")
-                    {
-                        if (!bool.Parse(dataGridView2.Rows[index_row].Cells[index_column].Value.ToString()))
-                        {
-                            dataGridView2.Rows[index_row].Cells[index_column].Value = true;
-                        }
-                        else
-                        {
-                            dataGridView2.Rows[index_row].Cells[index_column].Value = false;
-                        }
-                        command.CommandText = $"UPDATE users SET STATUS = '{dataGridView2.Rows[index_row].Cells[index_column].Value}' WHERE NUMBER = @number";
-                        command.Parameters.Clear();
-                        command.Parameters.AddWithValue("@number", dataGridView2.Rows[index_row].Cells["NUMBER"].Value.ToString());
-                        command.ExecuteNonQuery();
-                        command.Parameters.Clear();
-                        updateRegisers();
-                    }
-                    else if (headerText == "STATION MARKER")
-                    {
-                        if (!bool.Parse(dataGridView2.Rows[index_row].Cells[index_column].Value.ToString()))
-                        {
-                            dataGridView2.Rows[index_row].Cells[index_column].Value = true;
-                        }
-                        else
-                        {
-                            dataGridView2.Rows[index_row].Cells[index_column].Value = false;
-                        }
-                        command.CommandText = $"UPDATE users SET [STATION MARKER] = '{dataGridView2.Rows[index_row].Cells[index_column].Value}' WHERE NUMBER = @number";
-                        command.Parameters.Clear();
-                        command.Parameters.AddWithValue("@number", dataGridView2.Rows[index_row].Cells["NUMBER"].Value.ToString());
-                        command.ExecuteNonQuery();
-                        command.Parameters.Clear();
-                    }
-                }
-            }
-
-            catch (Exception ex)
-            {
-                MessageBox.Show("Код ошибки #209\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void updateRegisers()
-        {
-            int countSTATUS = 0;
-            for (int i = 0; i < dataGridView2.Rows.Count; i++)
-            {
-                if (bool.Parse(dataGridView2.Rows[i].Cells["STATUS"].Value.ToString()) && dataGridView2.Rows[i].Cells["INFO"].Value.ToString() != "-")
-                {
-                    countSTATUS = countSTATUS + int.Parse(dataGridView2.Rows[i].Cells["INFO"].Value.ToString());
-                }
-            }
-            label27.Text = countSTATUS.ToString();
-        }
-
-        private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (DGVCells.Count > 0)
-                {
-                    ClearSearch();
-                }
-                int index_row = e.RowIndex;
-                if (e.RowIndex >= 0 & e.ColumnIndex >= 0)
-                {
-                    // Столбец для удаления и скрытия дополнений
-                    if (dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString() != "-" & e.ColumnIndex == 0 & dataGridView2.Rows.Count != index_row+1 && dataGridView2.Rows[index_row+1].Cells["INFO"].Value.ToString() == "-" && int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString()) > 1)
-                    {
-                        int infoCount = int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString());
-                        int Row = 0;
-                        if (infoCount > 1)
-                        {
-                            for (int i = 0; i < DataSet1.Tables["users"].Rows.Count; i++)
-                            {
-                                if (DataSet1.Tables["users"].Rows[i]["NUMBER"].ToString() == dataGridView2.Rows[index_row].Cells["NUMBER"].Value.ToString())
-                                {
-                                    Row = i;
-                                    break;
-                                }
-                            }
-                            for (int i = 0; i < infoCount; i++)
-                            {
-                                DataSet1.Tables["users"].Rows[Row + 1].Delete();
-                            }
-                            dataGridView2.Rows[index_row].Cells["C1"].Value = Properties.Resources.Open1;
-
-                        }
-                    }
-                    // Столбец для открытия дополнений на месте
-                    else if ((dataGridView2.Rows.Count == index_row + 1 ||dataGridView2.Rows[index_row+1].Cells["INFO"].Value.ToString() != "-") & dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString() != "-"& e.ColumnIndex == 0)
-                    {
-                        int infoCount = int.Parse(dataGridView2.Rows[index_row].Cells["INFO"].Value.ToString());
-                        if (infoCount > 1)
-                        {
-                            int Row = 0;
-                            for (int i = 0; i < DataSet1.Tables["users"].Rows.Count; i++)
-                            {
-                                if (DataSet1.Tables["users"].Rows[i]["NUMBER"].ToString() == dataGridView2.Rows[index_row].Cells["NUMBER"].Value.ToString())
-                                {
-                                    Row = i;
-                                    break;
-                                }
-                            }
-
-
-                            string[] NAME = dataGridView2.Rows[index_row].Cells["NAME"].Value.ToString().Split(',');
-                            int NUMBER = int.Parse(dataGridView2.Rows[index_row].Cells["NUMBER"].Value.ToString());
-                            string[] RANK = dataGridView2.Rows[index_row].Cells["RANK"].Value.ToString().Split(',');
-                            string[] YEAR = dataGridView2.Rows[index_row].Cells["YEAR"].Value.ToString().Split(',');
-                            string[] POL = dataGridView2.Rows[index_row].Cells["POL"].Value.ToString().Split(',');
-                            string GROUP = dataGridView2.Rows[index_row].Cells["GROUP"].Value.ToString();
-                            string COMMAND = dataGridView2.Rows[index_row].Cells["COMMAND"].Value.ToString();
-                            
-                            string[] UID = dataGridView2.Rows[index_row].Cells["UID"].Value.ToString().Split(',');
-                            string TIME = dataGridView2.Rows[index_row].Cells["TIME START"].Value.ToString();
-                            bool STATIONMARKER = bool.Parse(dataGridView2.Rows[index_row].Cells["STATION MARKER"].Value.ToString());
-                            bool STATUS = bool.Parse(dataGridView2.Rows[index_row].Cells["STATUS"].Value.ToString());
-
-                            for (int i2 = 0; i2 < infoCount; i2++)
-                            {
-                                DataRow newRow = DataSet1.Tables["users"].NewRow();
-                                newRow["NAME"] = NAME[i2];
-                                newRow["NUMBER"] = NUMBER;
-                                newRow["RANK"] = RANK[i2];
-                                newRow["YEAR"] = YEAR[i2];
-                                newRow["POL"] = POL[i2];
-                                newRow["GROUP"] = GROUP;
-                                newRow["COMMAND"] = COMMAND;
-                                newRow["UID"] = "0";
-                                if(UID.Count() == infoCount)
-                                { 
-                                    newRow["UID"] = UID[i2];
-                                }
-                                else
-                                {
-                                    newRow["UID"] = UID[0];
-                                }
-                                newRow["TIME START"] = TIME;
-                                newRow["STATION MARKER"] = STATIONMARKER;
-                                newRow["STATUS"] = STATUS;
-                                newRow["INFO"] = "-";
-                               
-                                DataSet1.Tables["users"].Rows.InsertAt(newRow, Row + i2 + 1);
-                                this.Row[i2] = Row + i2;
-                            }
-                            dataGridView2.Rows[index_row].Cells["C1"].Value = Properties.Resources.Open2;
-                            dataGridView2.DataSource = DataSet1.Tables["users"];
-                            LastCollections = infoCount;
-                            LastRowDS = Row;
-                            LastRowDGW = e.RowIndex;
-                       }
-
-
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Код ошибки #204\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void dataGridView2_KeyDown(object sender, KeyEventArgs e)
-        {
-            try
-            {
-                if (e.Control & e.KeyCode == Keys.F)
-                {
-                    SearchDGV2 form = new SearchDGV2();
-                    form.Owner = this;
-                    form.Show();
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Код ошибки #205\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void dataGridView2_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            try
-            {
-                if (e.ColumnIndex >= 0 & (!((Control.ModifierKeys & Keys.Control) == Keys.Control)))
-                {
-                    dataGridView2.ClearSelection();
-                    for (int i = 0; i < dataGridView2.Rows.Count; i++)
-                    {
-                        dataGridView2[e.ColumnIndex, i].Selected = true;
-                    }
-                }
-                else if (e.ColumnIndex >= 0 & (Control.ModifierKeys & Keys.Control) == Keys.Control)
-                {
-                    int selectedCells = dataGridView2.SelectedCells.Count;
-                    int cols = 0;
-                    List<int> list = new List<int>();
-                    for (int i = 0; i < selectedCells; i++)
-                    {
-                        if (!list.Contains(dataGridView2.SelectedCells[i].RowIndex) & dataGridView2.SelectedCells[i].ColumnIndex == e.ColumnIndex)
-                        {
-                            list.Add(dataGridView2.SelectedCells[i].RowIndex);
-                            cols++;
-                        }
-                    }
-                    if (dataGridView2.Rows.Count == cols)
-                    {
-                        for (int i = 0; i < dataGridView2.Rows.Count; i++)
-                        {
-                            dataGridView2[e.ColumnIndex, i].Selected = false;
-                        }
-                    }
+                    #region СЧИТЫВЕНИЕ
                     else
                     {
-                        for (int i = 0; i < dataGridView2.Rows.Count; i++)
+                        if (POTi.Contains(';'))
                         {
-                            dataGridView2[e.ColumnIndex, i].Selected = true;
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Код ошибки #206\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void dataGridView2_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            try
-            {
-                if (e.Button == MouseButtons.Left & e.ColumnIndex >= 0 & e.RowIndex == -1 & LastCells != e.ColumnIndex)
-                {
-                    int LCells = LastCells;
-                    LastCells = e.ColumnIndex;
-                    if ((e.ColumnIndex >= LastColumnClick) & ((LastColumnClick < LCells) | (LastColumnClick < e.ColumnIndex)))
-                    {
-                        if (LCells < LastCells)
-                        {
-                            for (int i = 0; i < dataGridView2.Rows.Count; i++)
+                            if (POTi.Contains('R') && !Settings.Default.UIDCheinge)
                             {
-                                dataGridView2[LastCells, i].Selected = true;
-                            }
-                        }
-                        else if (LCells > LastCells)
-                        {
-                            for (int i = 0; i < dataGridView2.Rows.Count; i++)
-                            {
-                                dataGridView2[LCells, i].Selected = false;
-                            }
-                        }
-                    }
-                    else if ((e.ColumnIndex <= LastColumnClick) & ((LastColumnClick > LCells) | (LastColumnClick > e.ColumnIndex)))
-                    {
-                        if (LCells != -1)
-                        {
-                            if (LCells < LastCells)
-                            {
-                                for (int i = 0; i < dataGridView2.Rows.Count; i++)
+                                string[] PO = new string[50];
+                                PO = POTi.Split(new char[] {';', ','});
+                                POTi = "";
+                                richTextBox1.Text += "\n";
+                                for (int i = 0; i < PO.Length; i++)
                                 {
-                                    dataGridView2[LCells, i].Selected = false;
+                                    richTextBox1.Text += PO[i];
+                                    richTextBox1.Text += ",";
                                 }
-                            }
-                            else if (LCells > LastCells)
-                            {
-                                for (int i = 0; i < dataGridView2.Rows.Count; i++)
+
+                                command.CommandText = "SELECT * FROM users WHERE UID in (@uid);";
+                                command.Parameters.Clear();
+                                command.Parameters.AddWithValue("@uid", PO[1]);
+                                adapter = new SQLiteDataAdapter(command);
+                                DataSet3 = new DataSet();
+                                adapter.Fill(DataSet3, "users");
+                                command.Parameters.Clear();
+
+                                if (DataSet3.Tables["users"].Rows.Count == 0)
                                 {
-                                    dataGridView2[LastCells, i].Selected = true;
+                                    richTextBox1.Text += "Радио:\r" + "Получина отметка с радиостанции с незарегистрированным чипом!\r" + "Номер Чипа: " + PO[1];
+                                    richTextBox1.Focus();
+                                    richTextBox1.Select(richTextBox1.TextLength - 1, 1);
+                                    return;
                                 }
+
+                                #region Добавление новой колонны
+                                if (int.Parse(PO[4]) + 1 > dataGridView1.Columns.Count - 6)
+                                {
+                                    int points = (dataGridView1.Columns.Count) - 6;
+                                    int cols = DataSet.Tables["result"].Columns.Count;
+                                    for (int i = points; i < int.Parse(PO[4]) + 1; i++)
+                                    {
+                                        command.CommandText = "ALTER TABLE result ADD KP" + (i + 1).ToString() + " TEXT NULL";
+                                        command.ExecuteNonQuery();
+                                    }
+                                }
+                                #endregion
+                                #region Проверка на наличие в таблице
+                                loadData();
+                                command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
+                                command.Parameters.Clear();
+                                command.Parameters.AddWithValue("@number", DataSet3.Tables["users"].Rows[0]["NUMBER"]);
+                                int P = Convert.ToInt32(command.ExecuteScalar());
+                                command.Parameters.Clear();
+                                DataRow dataRow = null;
+
+                                dataRow = DataSet.Tables["result"].NewRow();
+
+                                dataRow["UID"] = PO[1];
+                                dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()] = PO[2] + "," + PO[3];
+                                dataRow["NAME"] = DataSet3.Tables["users"].Rows[0]["NAME"];
+                                dataRow["GROUP"] = DataSet3.Tables["users"].Rows[0]["GROUP"];
+                                dataRow["NUMBER"] = DataSet3.Tables["users"].Rows[0]["NUMBER"];
+
+                                if (P == 1)
+                                {
+                                    command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group, KP" + (int.Parse(PO[4]) + 1).ToString() + " = @kp  WHERE NUMBER = @number;";
+                                    command.Parameters.Clear();
+                                    command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
+                                    command.Parameters.AddWithValue("@uid", dataRow["UID"]);
+                                    command.Parameters.AddWithValue("@name", dataRow["NAME"]);
+                                    command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
+                                    command.CommandType = CommandType.Text;
+                                    command.ExecuteNonQuery();
+                                    command.Parameters.Clear();
+                                }
+                                else if (P == 0)
+                                {
+                                    command.CommandText =
+                                        "INSERT INTO result (RESULT, TIME, [GROUP], NAME, UID, NUMBER, KP" + (int.Parse(PO[4]) + 1).ToString() + ") VALUES (NULL, NULL, @group, @name, @uid, @number, @kp)";
+                                    command.Parameters.Clear();
+                                    command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
+                                    command.Parameters.AddWithValue("@name", dataRow["NAME"]);
+                                    command.Parameters.AddWithValue("@uid", dataRow["UID"]);
+                                    command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
+                                    command.CommandType = CommandType.Text;
+                                    command.ExecuteNonQuery();
+                                    command.Parameters.Clear();
+                                }
+
+                                loadData();
+                                #endregion
+                                richTextBox1.Focus();
+                                richTextBox1.Select(richTextBox1.TextLength - 1, 1);
                             }
-                        }
-                        else
-                        {
-                            for (int i = 0; i < dataGridView2.Rows.Count; i++)
+                            #region ОБРАБОТКА РЕЗУЛЬТАТА
+                            else
                             {
-                                dataGridView2[e.ColumnIndex, i].Selected = true;
+                                string[] Points = new string[500];
+                                Points = POTi.Split(new char[] {';', ','});
+                                POTi = "";
+                                richTextBox1.Text += "\n";
+                                ОбработкаРезультата(Points);
                             }
+                            #endregion
                         }
                     }
+                    #endregion
                 }
             }
-            catch (Exception ex)
+            catch (Exception error2)
             {
-                MessageBox.Show("Код ошибки #207\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Код ошибки #201" + "\n" + error2.Message, "Ошибка!!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                richTextBox1.Text += "\n•error #201";
             }
         }
-
-        public void ClearSearch()
-        {
-            for (int i = 0; i < DGVCells.Count; i++)
-            {
-                DGVCells[i].Style.SelectionBackColor = Color.FromArgb(251, 199, 24);
-            }
-            DGVCells = new List<DataGridViewCell>();
-        }
-
-        private void dataGridView2_SelectionChanged(object sender, EventArgs e)
-        {
-            SelectionChangedDGV2 = true;
-            LX = 0;
-            LY = 0;
-            col = 0;
-
-        }
-
-        private void toolStripButton1_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (SqlConnection != null)
-                {
-                    if (tabControl1.SelectedIndex == 0)
-                    {
-                        Result resultForm = new Result(ResultsByGroup());
-                        resultForm.Owner = this;
-                        resultForm.Show();
-                    }
-                    else if (tabControl1.SelectedIndex == 1)
-                    {
-                        if (preview.IsDisposed)
-                        {
-                            preview = new Preview();
-                        }
-                        preview.Show();
-                    }
-                }
-            }
-            catch { }
-        }
-
-        // результаты каждой группы, показанной в таблице результатов, в своей таблице
-        private DataSet ResultsByGroup()
-        {
-            List<string> SelectGroups = new List<string>();
-            for (int i = 0; i < dataGridView1.Rows.Count; i++)
-            {
-                if (!SelectGroups.Contains(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString()))
-                {
-                    SelectGroups.Add(dataGridView1.Rows[i].Cells["GROUP"].Value.ToString());
-                }
-                
-            }
-
-            DataSet dataSet = new DataSet();
-            for (int i = 0; i < SelectGroups.Count; i++)
-            {
-                command.CommandText = "SELECT * FROM result WHERE [GROUP] = @group;";
-                command.Parameters.Clear();
-                command.Parameters.AddWithValue("@group", SelectGroups[i].ToString());
-                SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-                adapter.Fill(dataSet, SelectGroups[i]);
-                command.Parameters.Clear();
-            }
-            return dataSet;
-        }
-
-        private void ClearLogDistaince_Click(object sender, EventArgs e)
-        {
-            richTextBox3.Text = "";
-        }
-
-        private void splitContainerDistaince_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-            Properties.Settings.Default.splitContainerDistaince = splitContainerDistaince.SplitterDistance;
-            Properties.Settings.Default.Save();
-        }
-
-        private void splitContainerResult_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-            Properties.Settings.Default.splitContainerResult = splitContainerResult.SplitterDistance;
-            Properties.Settings.Default.Save();
-        }
-
-        private void splitContainerUser_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-            Properties.Settings.Default.splitContainerUser = splitContainerUser.SplitterDistance;
-            Properties.Settings.Default.Save();
-        }
-
-        private void LoadSplitContainer()
-        {
-            LoadSplitterDistance(splitContainerResult, Properties.Settings.Default.splitContainerResult);
-            LoadSplitterDistance(splitContainerUser, Properties.Settings.Default.splitContainerUser);
-            LoadSplitterDistance(splitContainerDistaince, Properties.Settings.Default.splitContainerDistaince);
-        }
-
-        private void LoadSplitterDistance(SplitContainer container, int distance)
-        {
-            int max = container.Width - container.SplitterWidth - container.Panel2MinSize;
-            if (distance >= container.Panel1MinSize)
-            {
-                container.SplitterDistance = Math.Min(distance, max);
-            }
-        }
-
-        private void ClassResaultRender()
-        {
-            string selected = CLASSRESULT.Text;
-            CLASSRESULT.Items.Clear();
-            CLASSRESULT.Items.Add("все");
-            command.CommandText = "SELECT COMMAND FROM settings;";
-            SQLiteDataAdapter groupsAdapter = new SQLiteDataAdapter(command);
-            DataSet groups = new DataSet();
-            groupsAdapter.Fill(groups, "settings");
-            for (int i = 0; i < groups.Tables["settings"].Rows.Count; i++)
-            {
-                string group = groups.Tables["settings"].Rows[i]["COMMAND"].ToString();
-                if (!CLASSRESULT.Items.Contains(group))
-                {
-                    CLASSRESULT.Items.Add(group);
-                }
-            }
-            CLASSRESULT.SelectedIndex = Math.Max(CLASSRESULT.Items.IndexOf(selected), 0);
-        }
-
-        private void информацияОбУчаникахToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            
-        }
+        #endregion
+        #endregion
     }
 }
