@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using WindowsFormsControlLibrary2;
-using System.Windows.Forms.VisualStyles;
 
 
 
@@ -86,21 +85,21 @@ namespace OrienteeringStation
         {
             try
             {
-                StartForm ds = ((StartForm)this.Owner);
+                StartForm main = (StartForm)this.Owner;
 
-                row = ds.dataGridView2.SelectedCells[0].RowIndex;
-                columns = ds.dataGridView2.SelectedCells[0].ColumnIndex;
+                row = main.dataGridView2.SelectedCells[0].RowIndex;
+                columns = main.dataGridView2.SelectedCells[0].ColumnIndex;
 
-                name = ds.dataGridView2["NAME", row].Value.ToString();
-                number = float.Parse(ds.dataGridView2["NUMBER", row].Value.ToString());
-                rank = ds.dataGridView2["RANK", row].Value.ToString();
-                year = ds.dataGridView2["YEAR", row].Value.ToString();
-                pol = char.Parse(ds.dataGridView2["POL", row].Value.ToString());
-                group = ds.dataGridView2["GROUP", row].Value.ToString();
-                command = ds.dataGridView2["COMMAND", row].Value.ToString();
-                uid = int.Parse(ds.dataGridView2["UID", row].Value.ToString());
-                timeStart = DateTime.Parse(ds.dataGridView2["TIME START", row].Value.ToString());
-                stationsMarker = bool.Parse(ds.dataGridView2["STATION MARKER", row].Value.ToString());
+                name = main.dataGridView2["NAME", row].Value.ToString();
+                number = float.Parse(main.dataGridView2["NUMBER", row].Value.ToString());
+                rank = main.dataGridView2["RANK", row].Value.ToString();
+                year = main.dataGridView2["YEAR", row].Value.ToString();
+                pol = char.Parse(main.dataGridView2["POL", row].Value.ToString());
+                group = main.dataGridView2["GROUP", row].Value.ToString();
+                command = main.dataGridView2["COMMAND", row].Value.ToString();
+                uid = int.Parse(main.dataGridView2["UID", row].Value.ToString());
+                timeStart = DateTime.Parse(main.dataGridView2["TIME START", row].Value.ToString());
+                stationsMarker = bool.Parse(main.dataGridView2["STATION MARKER", row].Value.ToString());
 
                 UpdateDelegations();
 
@@ -113,7 +112,7 @@ namespace OrienteeringStation
                 NAME.Text = name;
                 NUMBER.Text = number.ToString();
                 RANK.Text = rank;
-                YEAR.Text = year.ToString();
+                YEAR.Text = year;
                 POL.Text = pol.ToString();
                 GROUP.Text = group;
                 COMMAND.Text = command;
@@ -129,9 +128,9 @@ namespace OrienteeringStation
         /// </summary>
         private void UpdateDelegations()
         {
-            StartForm ds = ((StartForm)this.Owner);
-            ds.command.CommandText = "SELECT COMMAND FROM users;";
-            SQLiteDataAdapter da = new SQLiteDataAdapter(ds.command);
+            StartForm main = (StartForm)this.Owner;
+            main.command.CommandText = "SELECT COMMAND FROM users;";
+            SQLiteDataAdapter da = new SQLiteDataAdapter(main.command);
             DataSet ds2 = new DataSet();
             da.Fill(ds2, "users");
 
@@ -153,9 +152,9 @@ namespace OrienteeringStation
         /// </summary>
         private void UpdateGroup()
         {
-            StartForm ds = ((StartForm)this.Owner);
-            ds.command.CommandText = "SELECT COMMAND FROM settings;";
-            SQLiteDataAdapter da = new SQLiteDataAdapter(ds.command);
+            StartForm main = (StartForm)this.Owner;
+            main.command.CommandText = "SELECT COMMAND FROM settings;";
+            SQLiteDataAdapter da = new SQLiteDataAdapter(main.command);
             DataSet ds2 = new DataSet();
             da.Fill(ds2, "settings");
 
@@ -229,14 +228,14 @@ namespace OrienteeringStation
         /// <param name="number"></param>
         private void Delete(float number)
         {
-            StartForm ds = ((StartForm)this.Owner);
+            StartForm main = (StartForm)this.Owner;
             string sSQLCommand = "DELETE FROM users WHERE NUMBER = @number;";
 
-            ds.command.CommandText = sSQLCommand;
-            ds.command.Parameters.Clear();
-            ds.command.Parameters.AddWithValue("@number", number.ToString());
-            ds.command.ExecuteNonQuery();
-            ds.command.Parameters.Clear();
+            main.command.CommandText = sSQLCommand;
+            main.command.Parameters.Clear();
+            main.command.Parameters.AddWithValue("@number", number.ToString());
+            main.command.ExecuteNonQuery();
+            main.command.Parameters.Clear();
         }
 
         /// <summary>
@@ -244,7 +243,7 @@ namespace OrienteeringStation
         /// </summary>
         private void Update(DateTime TimeStart)
         {
-            StartForm ds = ((StartForm)this.Owner);
+            StartForm main = (StartForm)this.Owner;
             string sSQLCommand = "UPDATE users SET " +
             "NAME = @name, " +
             "NUMBER = @newNumber, " +
@@ -258,22 +257,22 @@ namespace OrienteeringStation
             "[STATION MARKER] = @stationMarker " +
             "WHERE NUMBER = @oldNumber;";
 
-            ds.command.CommandText = sSQLCommand;
-            ds.command.Parameters.Clear();
-            ds.command.Parameters.AddWithValue("@name", NAME.Text);
-            ds.command.Parameters.AddWithValue("@newNumber", NUMBER.Text);
-            ds.command.Parameters.AddWithValue("@rank", RANK.Text);
-            ds.command.Parameters.AddWithValue("@year", YEAR.Text);
-            ds.command.Parameters.AddWithValue("@pol", POL.Text);
-            ds.command.Parameters.AddWithValue("@group", GROUP.Text);
-            ds.command.Parameters.AddWithValue("@command", COMMAND.Text);
-            ds.command.Parameters.AddWithValue("@uid", UID.Text);
-            ds.command.Parameters.AddWithValue("@timeStart", TimeStart.ToString("HH:mm:ss"));
-            ds.command.Parameters.AddWithValue("@stationMarker", StationsMarker.Checked.ToString());
-            ds.command.Parameters.AddWithValue("@oldNumber", number.ToString());
-            ds.command.ExecuteNonQuery();
-            ds.command.Parameters.Clear();
-            ds.loadData2();
+            main.command.CommandText = sSQLCommand;
+            main.command.Parameters.Clear();
+            main.command.Parameters.AddWithValue("@name", NAME.Text);
+            main.command.Parameters.AddWithValue("@newNumber", NUMBER.Text);
+            main.command.Parameters.AddWithValue("@rank", RANK.Text);
+            main.command.Parameters.AddWithValue("@year", YEAR.Text);
+            main.command.Parameters.AddWithValue("@pol", POL.Text);
+            main.command.Parameters.AddWithValue("@group", GROUP.Text);
+            main.command.Parameters.AddWithValue("@command", COMMAND.Text);
+            main.command.Parameters.AddWithValue("@uid", UID.Text);
+            main.command.Parameters.AddWithValue("@timeStart", TimeStart.ToString("HH:mm:ss"));
+            main.command.Parameters.AddWithValue("@stationMarker", StationsMarker.Checked.ToString());
+            main.command.Parameters.AddWithValue("@oldNumber", number.ToString());
+            main.command.ExecuteNonQuery();
+            main.command.Parameters.Clear();
+            main.loadData2();
 
             Close();
         }
@@ -284,16 +283,16 @@ namespace OrienteeringStation
         /// <returns></returns>
         private bool ПроверкаНомера()
         {
-            StartForm ds = ((StartForm)this.Owner);
+            StartForm main = (StartForm)this.Owner;
             bool retVal = false;
 
-            ds.command.CommandText = "SELECT * FROM users WHERE NUMBER = @number";
-            ds.command.Parameters.Clear();
-            ds.command.Parameters.AddWithValue("@number", NUMBER.Text);
-            SQLiteDataAdapter da = new SQLiteDataAdapter(ds.command);
+            main.command.CommandText = "SELECT * FROM users WHERE NUMBER = @number";
+            main.command.Parameters.Clear();
+            main.command.Parameters.AddWithValue("@number", NUMBER.Text);
+            SQLiteDataAdapter da = new SQLiteDataAdapter(main.command);
             DataSet ds2 = new DataSet();
             da.Fill(ds2, "users");
-            ds.command.Parameters.Clear();
+            main.command.Parameters.Clear();
 
             if (ds2.Tables["users"].Rows.Count == 0) retVal = false;
             else retVal = true;

@@ -1,10 +1,5 @@
 using System.ComponentModel;
-using System.Data.SQLite;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Net.Mail;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace OrienteeringStation

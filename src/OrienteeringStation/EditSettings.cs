@@ -1,12 +1,6 @@
 using System;
-using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Linq;
-using System.Net.Mail;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace OrienteeringStation
@@ -34,59 +28,59 @@ namespace OrienteeringStation
         {
             try
             {
-                var mdi = Owner as StartForm;
+                var main = Owner as StartForm;
                 var arr = richTextBox1.Text.Split(',');
                 var vs = "";
                 if (Status)
                 {
-                    if (mdi.dataGridView3.Columns.Count - 2 < arr.Count())
+                    if (main.dataGridView3.Columns.Count - 2 < arr.Count())
                     {
-                        for (var i = mdi.dataGridView3.Columns.Count - 1; i <= arr.Count(); i++)
+                        for (var i = main.dataGridView3.Columns.Count - 1; i <= arr.Count(); i++)
                         {
-                            mdi.command.CommandText = "ALTER TABLE settings ADD KP" + i.ToString() + " TEXT NULL;";
-                            mdi.command.ExecuteNonQuery();
+                            main.command.CommandText = "ALTER TABLE settings ADD KP" + i.ToString() + " TEXT NULL;";
+                            main.command.ExecuteNonQuery();
                         }
 
-                        mdi.loadData3();
+                        main.loadData3();
                     }
 
-                    mdi.command.Parameters.Clear();
+                    main.command.Parameters.Clear();
                     for (var i = 0; i < arr.Count(); i++)
                     {
                         vs = vs + ", KP" + (i + 1).ToString() + "= @kp" + (i + 1).ToString();
-                        mdi.command.Parameters.AddWithValue("@kp" + (i + 1).ToString(), arr[i]);
+                        main.command.Parameters.AddWithValue("@kp" + (i + 1).ToString(), arr[i]);
                     }
 
-                    for (var i = arr.Count(); i < mdi.dataGridView3.Columns.Count - 2; i++)
+                    for (var i = arr.Count(); i < main.dataGridView3.Columns.Count - 2; i++)
                         vs = vs + ", KP" + (i + 1).ToString() + "= ''";
 
 
-                    mdi.command.CommandText = "UPDATE settings SET COMMAND = @command " + vs + " WHERE Id = " +
+                    main.command.CommandText = "UPDATE settings SET COMMAND = @command " + vs + " WHERE Id = " +
                                               ID.ToString() + ";";
-                    mdi.command.Parameters.AddWithValue("@command", textBox1.Text);
-                    mdi.command.ExecuteNonQuery();
-                    mdi.command.Parameters.Clear();
+                    main.command.Parameters.AddWithValue("@command", textBox1.Text);
+                    main.command.ExecuteNonQuery();
+                    main.command.Parameters.Clear();
                 }
                 else if (textBox2.Visible)
                 {
-                    mdi.command.Parameters.Clear();
-                    mdi.command.CommandText = "UPDATE settings SET COMMAND = @command WHERE Id = " +
+                    main.command.Parameters.Clear();
+                    main.command.CommandText = "UPDATE settings SET COMMAND = @command WHERE Id = " +
                                               ID.ToString() + ";";
-                    mdi.command.Parameters.AddWithValue("@command", textBox2.Text);
-                    mdi.command.ExecuteNonQuery();
-                    mdi.command.Parameters.Clear();
+                    main.command.Parameters.AddWithValue("@command", textBox2.Text);
+                    main.command.ExecuteNonQuery();
+                    main.command.Parameters.Clear();
                 }
                 else if (maskedTextBox1.Visible)
                 {
-                    mdi.command.Parameters.Clear();
-                    mdi.command.CommandText = "UPDATE settings SET " + KPS + " = @value WHERE Id = " +
+                    main.command.Parameters.Clear();
+                    main.command.CommandText = "UPDATE settings SET " + KPS + " = @value WHERE Id = " +
                                               ID.ToString() + ";";
-                    mdi.command.Parameters.AddWithValue("@value", maskedTextBox1.Text);
-                    mdi.command.ExecuteNonQuery();
-                    mdi.command.Parameters.Clear();
+                    main.command.Parameters.AddWithValue("@value", maskedTextBox1.Text);
+                    main.command.ExecuteNonQuery();
+                    main.command.Parameters.Clear();
                 }
 
-                mdi.loadData3();
+                main.loadData3();
                 Close();
             }
             catch
@@ -122,33 +116,33 @@ namespace OrienteeringStation
         {
             try
             {
-                var mdi = Owner as StartForm;
-                var indeks = mdi.dataGridView3.SelectedCells[0].RowIndex;
-                ID = int.Parse(mdi.dataGridView3.Rows[indeks].Cells["id"].Value.ToString());
+                var main = Owner as StartForm;
+                var indeks = main.dataGridView3.SelectedCells[0].RowIndex;
+                ID = int.Parse(main.dataGridView3.Rows[indeks].Cells["id"].Value.ToString());
 
                 if (Status)
                 {
-                    textBox1.Text = mdi.dataGridView3.Rows[indeks].Cells["COMMAND"].Value.ToString();
-                    for (var i = 0; i < mdi.dataGridView3.ColumnCount - 2; i++)
+                    textBox1.Text = main.dataGridView3.Rows[indeks].Cells["COMMAND"].Value.ToString();
+                    for (var i = 0; i < main.dataGridView3.ColumnCount - 2; i++)
                     {
-                        if (mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString() == "") break;
+                        if (main.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString() == "") break;
 
                         if (i == 0)
                         {
-                            var a = mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
+                            var a = main.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
                             if (a.Length < 2)
-                                richTextBox1.Text = 0.ToString() + a;
+                                richTextBox1.Text = "0" + a;
                             else
                                 richTextBox1.Text = a;
                         }
                         else
                         {
-                            var a = mdi.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
+                            var a = main.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
                             var text = richTextBox1.Text;
                             richTextBox1.Mask += "\\,00";
                             richTextBox1.Text = text;
                             if (a.Length < 2)
-                                richTextBox1.Text += 0.ToString() + a;
+                                richTextBox1.Text += "0" + a;
                             else
                                 richTextBox1.Text += a;
                         }
@@ -163,12 +157,12 @@ namespace OrienteeringStation
                     label1.Visible = false;
                     Size = new Size(230, 155);
 
-                    if (mdi.dataGridView3.SelectedCells[0].ColumnIndex != 1)
+                    if (main.dataGridView3.SelectedCells[0].ColumnIndex != 1)
                     {
                         label2.Text = "KP:";
                         maskedTextBox1.Visible = true;
-                        KPS = mdi.dataGridView3.Columns[mdi.dataGridView3.SelectedCells[0].ColumnIndex].HeaderText.ToString();
-                        maskedTextBox1.Text = mdi.dataGridView3.Rows[indeks].Cells[mdi.dataGridView3.SelectedCells[0].ColumnIndex]
+                        KPS = main.dataGridView3.Columns[main.dataGridView3.SelectedCells[0].ColumnIndex].HeaderText;
+                        maskedTextBox1.Text = main.dataGridView3.Rows[indeks].Cells[main.dataGridView3.SelectedCells[0].ColumnIndex]
                             .Value.ToString();
                         maskedTextBox1.Focus();
                         maskedTextBox1.Select(maskedTextBox1.Text.Length, 0);
@@ -176,7 +170,7 @@ namespace OrienteeringStation
                     else
                     {
                         textBox2.Visible = true;
-                        textBox2.Text = mdi.dataGridView3.Rows[indeks].Cells[mdi.dataGridView3.SelectedCells[0].ColumnIndex].Value
+                        textBox2.Text = main.dataGridView3.Rows[indeks].Cells[main.dataGridView3.SelectedCells[0].ColumnIndex].Value
                             .ToString();
                         textBox2.Focus();
                         textBox2.Select(textBox2.Text.Length, 0);

@@ -45,25 +45,25 @@ namespace OrienteeringStation
             new SQLiteDataAdapter(this.command).Fill(this.DataSet, "users");
             for (int index = 0; index < this.DataSet.Tables["users"].Rows.Count; ++index)
             {
-                ((ComboBox)this.txtResult).Items.Add((object)this.DataSet.Tables["users"].Rows[index]["NUMBER"].ToString());
+                this.txtResult.Items.Add(this.DataSet.Tables["users"].Rows[index]["NUMBER"].ToString());
             }
 
-            if (((ComboBox)this.txtResult).Items.Count == 1)
+            if (this.txtResult.Items.Count == 1)
             {
-                ((ListControl)this.txtResult).SelectedIndex = 0;
+                this.txtResult.SelectedIndex = 0;
             }
             else
             {
-                if (((ComboBox)this.txtResult).Items.Count <= 1)
+                if (this.txtResult.Items.Count <= 1)
                     return;
-                ((Control)this.txtResult).Focus();
+                this.txtResult.Focus();
             }
         }
 
         private void MessageNumber_Shown(object sender, EventArgs e)
         {
-            ((Control)this.txtResult).Focus();
-            ((ComboBox)this.txtResult).Select(0, 0);
+            this.txtResult.Focus();
+            this.txtResult.Select(0, 0);
         }
 
         protected override void Dispose(bool disposing)
@@ -107,25 +107,25 @@ namespace OrienteeringStation
             BtOK.UseVisualStyleBackColor = false;
             BtOK.Click += new EventHandler(this.button1_Click);
             // txtResult
-            ((Control)this.txtResult).BackColor = Color.DimGray;
+            this.txtResult.BackColor = Color.DimGray;
             this.txtResult.BorderColor = Color.DimGray;
-            ((Control)this.txtResult).Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)204);
-            ((Control)this.txtResult).ForeColor = Color.White;
-            ((ListControl)this.txtResult).FormattingEnabled = true;
-            ((Control)this.txtResult).Location = new Point(10, 22);
-            ((Control)this.txtResult).Name = "txtResult";
-            ((Control)this.txtResult).Size = new Size(215, 24);
-            ((Control)this.txtResult).TabIndex = 3;
-            ((Control)this.txtResult).KeyUp += new KeyEventHandler(this.txtResult_KeyUp);
+            this.txtResult.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)204);
+            this.txtResult.ForeColor = Color.White;
+            this.txtResult.FormattingEnabled = true;
+            this.txtResult.Location = new Point(10, 22);
+            this.txtResult.Name = "txtResult";
+            this.txtResult.Size = new Size(215, 24);
+            this.txtResult.TabIndex = 3;
+            this.txtResult.KeyUp += new KeyEventHandler(this.txtResult_KeyUp);
             // MessageNumber
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(43, 43, 34);
-            this.CancelButton = (IButtonControl)BtCH;
+            this.CancelButton = BtCH;
             this.ClientSize = new Size(237, 94);
-            this.Controls.Add((Control)this.txtResult);
-            this.Controls.Add((Control)BtOK);
-            this.Controls.Add((Control)BtCH);
+            this.Controls.Add(this.txtResult);
+            this.Controls.Add(BtOK);
+            this.Controls.Add(BtCH);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.MaximizeBox = false;

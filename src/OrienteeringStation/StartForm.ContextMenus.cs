@@ -124,9 +124,9 @@ namespace OrienteeringStation
         }
         private void общиеНатройкиToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Form newMDIForm = new SettingsForm();
-            newMDIForm.Owner = this;
-            newMDIForm.Show();
+            Form form = new SettingsForm();
+            form.Owner = this;
+            form.Show();
         }
         private void richTextBox1_TextChanged(object sender, System.EventArgs e)
         {
@@ -370,9 +370,9 @@ namespace OrienteeringStation
                 int colIndex = e.ColumnIndex;
                 if (coll != "STATUS" && coll != "STATION MARKER")
                 {
-                    Form newMDIForm = new EditRowUser();
-                    newMDIForm.Owner = this;
-                    newMDIForm.Show();
+                    Form form = new EditRowUser();
+                    form.Owner = this;
+                    form.Show();
                 }
             }
         }
@@ -389,9 +389,9 @@ namespace OrienteeringStation
             {
                 LastClickCell[0] = dataGridView1.SelectedCells[0].RowIndex;
                 LastClickCell[1] = dataGridView1.SelectedCells[0].ColumnIndex;
-                Form newMDIForm = new EditRowResult();
-                newMDIForm.Owner = this;
-                newMDIForm.Show();
+                Form form = new EditRowResult();
+                form.Owner = this;
+                form.Show();
             }
         }
         private void dataGridView1_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
@@ -459,9 +459,9 @@ namespace OrienteeringStation
         }
         private void EditItemSettings_Click(object sender, System.EventArgs e)
         {
-            Form newMDIForm = new EditSettings(false);
-            newMDIForm.Owner = this;
-            newMDIForm.Show();
+            Form form = new EditSettings(false);
+            form.Owner = this;
+            form.Show();
         }
         protected override void Dispose(bool disposing)
         {

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Sql;
 using System.Data.SQLite;
 using System.IO;
 using OrienteeringStation.Properties;
@@ -150,14 +149,14 @@ namespace OrienteeringStation
             EnabledOn();
             if (SqlConnection != null && tabControl1.SelectedIndex==1)
             {
-                if (CLASSRESULT.Text.ToString()== "все" || CLASSRESULT.Text.Length==0)
+                if (CLASSRESULT.Text== "все" || CLASSRESULT.Text.Length==0)
                 {
                     SelectG = "";
                     loadData2();
                 }
                 else
                 {
-                    SelectG = CLASSRESULT.Text.ToString();                    
+                    SelectG = CLASSRESULT.Text;                    
                     loadData2();
                 }    
             }           
@@ -639,13 +638,13 @@ namespace OrienteeringStation
             if (checkBox3.Checked==true)
             {
                 serialPort2.Write("d");                
-                serialPort2.Write( 1.ToString()+"e");
+                serialPort2.Write("1e");
                 serialPort2.Write("c");                
             }
             else
             {
                 serialPort2.Write("d");
-                serialPort2.Write(0.ToString() + "e");
+                serialPort2.Write("0e");
                 serialPort2.Write("c");
             }
         }
@@ -655,13 +654,13 @@ namespace OrienteeringStation
             if (checkBox2.Checked == true)
             {
                 serialPort2.Write("d");
-                serialPort2.Write(1.ToString() + "R");
+                serialPort2.Write("1R");
                 serialPort2.Write("c");
             }
             else
             {
                 serialPort2.Write("d");
-                serialPort2.Write(0.ToString() + "R");
+                serialPort2.Write("0R");
                 serialPort2.Write("c");
             }
         }
@@ -673,7 +672,7 @@ namespace OrienteeringStation
                 checkBox5.Checked = false;
                 checkBox6.Checked = false;
                 serialPort2.Write("d");
-                serialPort2.Write(0.ToString() + "g");
+                serialPort2.Write("0g");
             }
         }
 
@@ -684,7 +683,7 @@ namespace OrienteeringStation
                 checkBox4.Checked = false;
                 checkBox6.Checked = false;
                 serialPort2.Write("d");
-                serialPort2.Write(1.ToString() + "g");
+                serialPort2.Write("1g");
             }
         }
 
@@ -695,7 +694,7 @@ namespace OrienteeringStation
                 checkBox4.Checked = false;
                 checkBox5.Checked = false;
                 serialPort2.Write("d");
-                serialPort2.Write(2.ToString() + "g");
+                serialPort2.Write("2g");
             }
         }
 
@@ -728,7 +727,7 @@ namespace OrienteeringStation
 
             for (int i = 0; i < dataGridView4.RowCount-1; i++)
             {
-                if (Name == dataGridView4["NAME", i].Value.ToString() & dataGridView4["GROUP", i].Value.ToString() == Group.ToString())                                
+                if (Name == dataGridView4["NAME", i].Value.ToString() & dataGridView4["GROUP", i].Value.ToString() == Group)                                
                     {
                         DateTime la = DateTime.Parse(dataGridView4.Rows[i].Cells["TIME"].Value.ToString());
                         schetchik++;
@@ -770,7 +769,7 @@ namespace OrienteeringStation
                     index_fordel++;
                     for (int j = 0; j < dataGridView4.RowCount - 1; j++)
                     {
-                        if (ch1 == dataGridView4["NAME", j].Value.ToString() & dataGridView4["GROUP", j].Value.ToString() == ch2.ToString())                                               
+                        if (ch1 == dataGridView4["NAME", j].Value.ToString() & dataGridView4["GROUP", j].Value.ToString() == ch2)                                               
                         {
                             
                             DateTime la = DateTime.Parse(dataGridView4.Rows[j].Cells["TIME"].Value.ToString());

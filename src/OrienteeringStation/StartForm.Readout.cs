@@ -166,9 +166,9 @@ namespace OrienteeringStation
 				richTextBox1.Text += "\n";
 				for (int i = 0; i < _KPNumber;)
 				{
-					if (int.Parse(Result[j].ToString()) == int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()))
+					if (int.Parse(Result[j]) == int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()))
 					{
-						this.richTextBox1.Text += "KP" + (i + 1) + "-OK (" + Result[j].ToString() + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()) + "), ";
+						this.richTextBox1.Text += "KP" + (i + 1) + "-OK (" + Result[j] + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()) + "), ";
                         _row["RESULT"] = "OK";
                         _numberOk = i + 1;
 						j++;
@@ -183,7 +183,7 @@ namespace OrienteeringStation
 						}
 						else
 						{
-							this.richTextBox1.Text += "KP" + (i + 1) + "-СНЯТИЕ (" + Result[j].ToString() + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()) + "), ";
+							this.richTextBox1.Text += "KP" + (i + 1) + "-СНЯТИЕ (" + Result[j] + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()) + "), ";
 							_ostkp++;
 							_Errorcou++;
 						}
@@ -208,7 +208,7 @@ namespace OrienteeringStation
                     bool _found = false;
                     for (int o = 0; o < _CountKP / 2; o++)
                     {
-                        if (int.Parse(Result[o + 1].ToString()) == int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()))
+                        if (int.Parse(Result[o + 1]) == int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()))
                         {
                             ClineOk = ClineOk + 1;
                             _found = true;
@@ -341,7 +341,7 @@ namespace OrienteeringStation
 				   int cnCount= 0;
 				   for(int i = numbKp; i >=0 && cnCount < _CountKP/2; i--)
 				   {
-					   if(int.Parse(Result[_CountKP/2 - cnCount].ToString())==int.Parse(arg[i]))
+					   if(int.Parse(Result[_CountKP/2 - cnCount])==int.Parse(arg[i]))
 						   kp++;
 					   cnCount++;
 				   }

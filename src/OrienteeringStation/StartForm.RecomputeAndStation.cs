@@ -157,7 +157,7 @@ namespace OrienteeringStation
                                 for (int s = 0; s < intColKP; s++)
                                 {
                                     string[] splitCell = dataGridView1.Rows[index2[i]].Cells[s + 6].Value.ToString().Split(',');
-                                    if (int.Parse(splitCell[0].ToString()) == int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString()))
+                                    if (int.Parse(splitCell[0]) == int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString()))
                                     {
                                         incrNumberKP++;
                                         Chech0 = true;
@@ -305,7 +305,7 @@ namespace OrienteeringStation
                                 while (MaskFinishOut >= 0 && incrF < intColKP)
                                 {
                                     string[] splitCell = dataGridView1.Rows[index2[i]].Cells[intColKP + 5 - incrF].Value.ToString().Split(',');
-                                    if (int.Parse(splitCell[0].ToString()) == int.Parse(MaskFinishSplit[MaskFinishOut]))
+                                    if (int.Parse(splitCell[0]) == int.Parse(MaskFinishSplit[MaskFinishOut]))
                                     {
                                         TrueFinish++;
                                     }
@@ -520,7 +520,7 @@ namespace OrienteeringStation
                     POTi = POTi.Replace("R", ",");
                     string[] results = POTi.Split(',');
                     POTi = "";
-                    if (results[0] == (0).ToString())
+                    if (results[0] == "0")
                     {
                         checkBox3.Checked = false;
                     }
@@ -528,7 +528,7 @@ namespace OrienteeringStation
                     {
                         checkBox3.Checked = true;
                     }
-                    if (results[1].ToString() == (0).ToString())
+                    if (results[1] == "0")
                     {
                         checkBox2.Checked = false;
                     }
@@ -542,19 +542,19 @@ namespace OrienteeringStation
                     POTi = POTi.Replace("g", ",");
                     string[] results2 = POTi.Split(',');
                     POTi = "";
-                    if (results2[0] == (0).ToString())
+                    if (results2[0] == "0")
                     {
                         checkBox4.Checked = true;
                         checkBox5.Checked = false;
                         checkBox6.Checked = false;
                     }
-                    if (results2[0] == (1).ToString())
+                    if (results2[0] == "1")
                     {
                         checkBox4.Checked = false;
                         checkBox5.Checked = true;
                         checkBox6.Checked = false;
                     }
-                    if (results2[0] == (2).ToString())
+                    if (results2[0] == "2")
                     {
                         checkBox4.Checked = false;
                         checkBox5.Checked = false;

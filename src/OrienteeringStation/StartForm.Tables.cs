@@ -486,9 +486,9 @@ namespace OrienteeringStation
         {
             if (SqlConnection != null & tabControl1.SelectedIndex == 0)
             {
-                if (CLASSRESULT.Text.ToString() != "все")
+                if (CLASSRESULT.Text != "все")
                 {
-                    SelectG = CLASSRESULT.Text.ToString();
+                    SelectG = CLASSRESULT.Text;
                 }
                 else
                 {
@@ -498,9 +498,9 @@ namespace OrienteeringStation
             }
             else if (SqlConnection != null & tabControl1.SelectedIndex == 1)
             {
-                if (CLASSRESULT.Text.ToString() != "все")
+                if (CLASSRESULT.Text != "все")
                 {
-                    SelectG = CLASSRESULT.Text.ToString();
+                    SelectG = CLASSRESULT.Text;
                 }
                 else
                 {
@@ -901,7 +901,7 @@ namespace OrienteeringStation
             {
                 command.CommandText = "SELECT * FROM result WHERE [GROUP] = @group;";
                 command.Parameters.Clear();
-                command.Parameters.AddWithValue("@group", SelectGroups[i].ToString());
+                command.Parameters.AddWithValue("@group", SelectGroups[i]);
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                 adapter.Fill(dataSet, SelectGroups[i]);
                 command.Parameters.Clear();

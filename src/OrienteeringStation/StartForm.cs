@@ -290,7 +290,7 @@ namespace OrienteeringStation
             {
                 bool Check = tabControl1.SelectedIndex == i;
                 Rectangle rect = tabControl1.GetTabRect(i);
-                RectangleF rectangl = (RectangleF)tabControl1.GetTabRect(i);
+                RectangleF rectangl = tabControl1.GetTabRect(i);
                 if (Check == true)
                 {
                     e.Graphics.FillRectangle(brush2, rect);

@@ -317,7 +317,7 @@ namespace OrienteeringStation
                         {
                             try
                             {
-                                TS = DateTime.Parse(TimeStart.Text.ToString()).ToString("HH:mm:ss");
+                                TS = DateTime.Parse(TimeStart.Text).ToString("HH:mm:ss");
                             }
                             catch
                             {
