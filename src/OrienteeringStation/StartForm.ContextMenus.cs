@@ -23,7 +23,6 @@ namespace OrienteeringStation
             if (dataGridView3.SelectedCells.Count == 1)
             {
                 var coll = dataGridView3.SelectedCells[0].OwningColumn.HeaderText;
-                int rowIndex = dataGridView3.SelectedCells[0].RowIndex;
                 if (coll.Contains("KP"))
                 {
                     AddItemSettings.Visible = true;
@@ -61,11 +60,6 @@ namespace OrienteeringStation
                 {
                     EditRowSettings.Visible = true;
                 }
-                else if (countRows > 1 & countCol == 1)
-                {
-
-                }
-                else { }
                 if (!headColl.Contains("COMMAND")) ClearItemSettings.Visible = true;
 
                 CreateRowSettings.Visible = true;
@@ -229,7 +223,6 @@ namespace OrienteeringStation
                     for (int i = 0; i < countRows; i++)
                     {
                         var NumberSelected_ = DGV.Rows[rowIndex[i]].Cells["Number"].Value.ToString();
-                        var NameSelected_ = DGV.Rows[rowIndex[i]].Cells["Name"].Value.ToString();
                         command.CommandText = "DELETE FROM users WHERE NUMBER = @number;";
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@number", NumberSelected_);
@@ -311,7 +304,6 @@ namespace OrienteeringStation
             if (dataGridView2.SelectedCells.Count == 1)
             {
                 var coll = dataGridView2.SelectedCells[0].OwningColumn.HeaderText;
-                int rowIndex = dataGridView2.SelectedCells[0].RowIndex;
                 if (coll.Contains("STATION MARKER") || coll.Contains("STATUS"))
                 {
                     EditUsers.Visible = true;
@@ -355,7 +347,6 @@ namespace OrienteeringStation
                         EditUsers.Visible = true;
                     }
                 }
-                else { }
                 DeleteRowUser.Visible = true;
                 CreateUsers.Visible = true;
                 e.Cancel = false;
@@ -363,11 +354,9 @@ namespace OrienteeringStation
         }
         private void dataGridView2_CellMouseDoubleClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
-            int rowIndex = e.RowIndex;
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 var coll = dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.HeaderText;
-                int colIndex = e.ColumnIndex;
                 if (coll != "STATUS" && coll != "STATION MARKER")
                 {
                     Form form = new EditRowUser();

@@ -376,8 +376,7 @@ namespace OrienteeringStation
                     DataView dv2 = DataSet5.Tables["result"].DefaultView;
                     dv2.RowFilter = "ISNULL(TIME, '') <> ''";
                     dv2.Sort = "RESULT ASC, TIME ASC";
-                    DataTable dt2 = new DataTable();
-                    dt2 = dv2.ToTable();
+                    DataTable dt2 = dv2.ToTable();
 
                     string Text = "";
 

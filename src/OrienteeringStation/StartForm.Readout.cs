@@ -74,8 +74,7 @@ namespace OrienteeringStation
 			command.Parameters.AddWithValue("@number", _UID);
 			int _CoutUID = Convert.ToInt32(command.ExecuteScalar());
 			command.Parameters.Clear();
-			DataRow _row = null;
-			_row = DataSet.Tables["result"].NewRow();
+			DataRow _row = DataSet.Tables["result"].NewRow();
 
 			_row["UID"] = Result[0];
 			bool _ErrorColumn = false;

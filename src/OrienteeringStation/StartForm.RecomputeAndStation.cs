@@ -128,10 +128,8 @@ namespace OrienteeringStation
                                         else
                                         {
                                             richTextBox1.Text += "KP" + (j + 1).ToString() + "-СНЯТИЕ (" + splitCell[0] + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString()) + "), ";
-                                            {
-                                                numberMiss++;
-                                                incr++;
-                                            }
+                                            numberMiss++;
+                                            incr++;
                                         }
                                         incrPercP++;
                                     }
@@ -171,7 +169,7 @@ namespace OrienteeringStation
                                     richTextBox1.Text += "\nНе собрано: " + int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString());
                                     numberMiss++;
                                 }
-                                else if ((Chech0 == false))
+                                else if (Chech0 == false)
                                 {
                                     richTextBox1.Text += ", " + int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString());
                                     numberMiss++;
@@ -581,16 +579,13 @@ namespace OrienteeringStation
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            DateTime datetime = DateTime.Now;
-            label15.Text = datetime.ToString("HH:mm:ss.fff");
+            label15.Text = DateTime.Now.ToString("HH:mm:ss.fff");
         }
 
         private void button14_Click(object sender, EventArgs e)
         {
             serialPort2.Write("d");
-            GTime = new DateTime();
-            GTime = DateTime.Now;
-            GTime = GTime.AddSeconds(1);
+            GTime = DateTime.Now.AddSeconds(1);
             timer4.Enabled = true;
         }
 

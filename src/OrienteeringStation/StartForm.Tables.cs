@@ -14,7 +14,6 @@ namespace OrienteeringStation
             if(dataGridView1.SelectedCells.Count == 1)
             {
                 string headerTex = dataGridView1.SelectedCells[0].OwningColumn.HeaderText;
-                int index_row = dataGridView1.SelectedCells[0].RowIndex;
                 if (headerTex.Contains("KP"))
                 {
                     EditItem.Visible = true;
@@ -31,7 +30,6 @@ namespace OrienteeringStation
                 {
                     EditItem.Visible = true;
                 }
-                ReloadRow.Visible = true;
                 ReloadRow.Visible = true;
                 EditRow.Visible = true;
                 PrintSplits.Visible = true;
@@ -73,7 +71,6 @@ namespace OrienteeringStation
                         SummTime.Visible = true;
                     }
                 }
-                else { }
                 ReloadRow.Visible = true;
                 
 
@@ -168,7 +165,6 @@ namespace OrienteeringStation
 
         private void ClearData_Click(object sender, EventArgs e)
         {
-            var a = dataGridView1.SelectedCells;
             for (int i=0; i < dataGridView1.SelectedCells.Count; i++)
             {
                 int index_row = dataGridView1.SelectedCells[i].RowIndex;

@@ -429,8 +429,7 @@ namespace OrienteeringStation
                         {
                             if (POTi.Contains('R') && !Settings.Default.UIDCheinge)
                             {
-                                string[] PO = new string[50];
-                                PO = POTi.Split(new char[] {';', ','});
+                                string[] PO = POTi.Split(new char[] {';', ','});
                                 POTi = "";
                                 richTextBox1.Text += "\n";
                                 for (int i = 0; i < PO.Length; i++)
@@ -459,7 +458,6 @@ namespace OrienteeringStation
                                 if (int.Parse(PO[4]) + 1 > dataGridView1.Columns.Count - 6)
                                 {
                                     int points = (dataGridView1.Columns.Count) - 6;
-                                    int cols = DataSet.Tables["result"].Columns.Count;
                                     for (int i = points; i < int.Parse(PO[4]) + 1; i++)
                                     {
                                         command.CommandText = "ALTER TABLE result ADD KP" + (i + 1).ToString() + " TEXT NULL";
@@ -474,9 +472,7 @@ namespace OrienteeringStation
                                 command.Parameters.AddWithValue("@number", DataSet3.Tables["users"].Rows[0]["NUMBER"]);
                                 int P = Convert.ToInt32(command.ExecuteScalar());
                                 command.Parameters.Clear();
-                                DataRow dataRow = null;
-
-                                dataRow = DataSet.Tables["result"].NewRow();
+                                DataRow dataRow = DataSet.Tables["result"].NewRow();
 
                                 dataRow["UID"] = PO[1];
                                 dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()] = PO[2] + "," + PO[3];
@@ -520,8 +516,7 @@ namespace OrienteeringStation
                             #region ОБРАБОТКА РЕЗУЛЬТАТА
                             else
                             {
-                                string[] Points = new string[500];
-                                Points = POTi.Split(new char[] {';', ','});
+                                string[] Points = POTi.Split(new char[] {';', ','});
                                 POTi = "";
                                 richTextBox1.Text += "\n";
                                 ОбработкаРезультата(Points);
