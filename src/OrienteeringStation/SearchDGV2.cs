@@ -60,15 +60,15 @@ namespace OrienteeringStation
                         }
                     }
                 }
-                main.col = 0;
+                main.SearchIndex = 0;
             }
             if (main.DGVCells.Count == 0)
             {
                 Text = "Поиск: не найдено";
                 return;
             }
-            DataGridViewCell found = main.DGVCells[main.col];
-            int next = (main.col + 1) % main.DGVCells.Count;
+            DataGridViewCell found = main.DGVCells[main.SearchIndex];
+            int next = (main.SearchIndex + 1) % main.DGVCells.Count;
             grid.CurrentCell = found;
             grid.ClearSelection();
             foreach (DataGridViewCell cell in main.DGVCells)
@@ -78,9 +78,9 @@ namespace OrienteeringStation
             }
             found.Style.SelectionBackColor = Color.FromArgb(251, 199, 24);
             Text = "Поиск: " + (main.DGVCells.IndexOf(found) + 1) + " из " + main.DGVCells.Count;
-            main.LX = found.ColumnIndex;
-            main.LY = found.RowIndex;
-            main.col = next;
+            main.SearchColumn = found.ColumnIndex;
+            main.SearchRow = found.RowIndex;
+            main.SearchIndex = next;
             main.SelectionChangedDGV2 = false;
         }
 

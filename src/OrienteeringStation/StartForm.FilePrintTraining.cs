@@ -728,16 +728,16 @@ namespace OrienteeringStation
             {
                 if (Name == dataGridView4["NAME", i].Value.ToString() & dataGridView4["GROUP", i].Value.ToString() == Group)                                
                     {
-                        DateTime la = DateTime.Parse(dataGridView4.Rows[i].Cells["TIME"].Value.ToString());
+                        DateTime time = DateTime.Parse(dataGridView4.Rows[i].Cells["TIME"].Value.ToString());
                         schetchik++;
                         if (schetchik == 1)
                         {
-                            BEST = la;
+                            BEST = time;
                             indexRow = i;
                         }
-                        if (schetchik > 1 && la < BEST)
+                        if (schetchik > 1 && time < BEST)
                         {
-                            BEST = la;
+                            BEST = time;
                             indexRow = i;
                         }
                     }                
@@ -747,40 +747,40 @@ namespace OrienteeringStation
 
         private void PickResult()
         {
-            string[] for_del = new string[dataGridView4.RowCount];
-            string[] for_del2 = new string[dataGridView4.RowCount];
-            int index_fordel = 0;      
-            string ch1 = "";
-            string ch2 = "";
+            string[] doneNames = new string[dataGridView4.RowCount];
+            string[] doneGroups = new string[dataGridView4.RowCount];
+            int doneCount = 0;      
+            string name = "";
+            string group = "";
 
             for (int i = 0; i < dataGridView4.RowCount - 1; i++)
             {
                 int schetchik = 0;
                 DateTime BEST = DateTime.Parse("23:59:59");
                 int indexRow = 0;
-                if ((ch1 != dataGridView4.Rows[i].Cells["NAME"].Value.ToString() ||  ch2 != dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()) &
-                    !Enumerable.Range(0, index_fordel).Any(k => for_del[k] == dataGridView4.Rows[i].Cells["NAME"].Value.ToString() && for_del2[k] == dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()))
+                if ((name != dataGridView4.Rows[i].Cells["NAME"].Value.ToString() ||  group != dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()) &
+                    !Enumerable.Range(0, doneCount).Any(k => doneNames[k] == dataGridView4.Rows[i].Cells["NAME"].Value.ToString() && doneGroups[k] == dataGridView4.Rows[i].Cells["GROUP"].Value.ToString()))
                 {
-                    ch1 = dataGridView4.Rows[i].Cells["NAME"].Value.ToString();
-                    ch2 = dataGridView4.Rows[i].Cells["GROUP"].Value.ToString();                    
-                    for_del[index_fordel] = ch1;
-                    for_del2[index_fordel] = ch2;
-                    index_fordel++;
+                    name = dataGridView4.Rows[i].Cells["NAME"].Value.ToString();
+                    group = dataGridView4.Rows[i].Cells["GROUP"].Value.ToString();                    
+                    doneNames[doneCount] = name;
+                    doneGroups[doneCount] = group;
+                    doneCount++;
                     for (int j = 0; j < dataGridView4.RowCount - 1; j++)
                     {
-                        if (ch1 == dataGridView4["NAME", j].Value.ToString() & dataGridView4["GROUP", j].Value.ToString() == ch2)                                               
+                        if (name == dataGridView4["NAME", j].Value.ToString() & dataGridView4["GROUP", j].Value.ToString() == group)                                               
                         {
                             
-                            DateTime la = DateTime.Parse(dataGridView4.Rows[j].Cells["TIME"].Value.ToString());
+                            DateTime time = DateTime.Parse(dataGridView4.Rows[j].Cells["TIME"].Value.ToString());
                             schetchik++;
                             if (schetchik == 1)
                             {
-                                BEST = la;
+                                BEST = time;
                                 indexRow = j;                                
                             }
-                            if (schetchik > 1 && la <= BEST)
+                            if (schetchik > 1 && time <= BEST)
                             {
-                                BEST = la;
+                                BEST = time;
                                 indexRow = j;                                
                             }
                         }
@@ -795,47 +795,47 @@ namespace OrienteeringStation
         private void AllAndLast()
         {
             bool start = true;
-            int tr = dataGridView4.RowCount - 2;
-            int tr1 = 0;
+            int lastRow = dataGridView4.RowCount - 2;
+            int otherRow = 0;
             int count = 0;
             DateTime BEST = DateTime.Parse("23:59:59.00");
 
 
             for (int i = 0; i < dataGridView4.Rows.Count - 2; i++)
             {
-                if (dataGridView4.Rows[i].Cells["NAME"].Value.ToString() == dataGridView4.Rows[tr].Cells["NAME"].Value.ToString() &
-                    dataGridView4.Rows[i].Cells["GROUP"].Value.ToString() == dataGridView4.Rows[tr].Cells["GROUP"].Value.ToString())
+                if (dataGridView4.Rows[i].Cells["NAME"].Value.ToString() == dataGridView4.Rows[lastRow].Cells["NAME"].Value.ToString() &
+                    dataGridView4.Rows[i].Cells["GROUP"].Value.ToString() == dataGridView4.Rows[lastRow].Cells["GROUP"].Value.ToString())
                 {
-                    DateTime la = DateTime.Parse(dataGridView4.Rows[i].Cells["TIME"].Value.ToString());
+                    DateTime time = DateTime.Parse(dataGridView4.Rows[i].Cells["TIME"].Value.ToString());
                     count++;
                     if (count == 1)
                     {
-                        BEST = la;
-                        tr1 = i;
+                        BEST = time;
+                        otherRow = i;
                         start = false;
                     }
-                    if (count > 1 && la <= BEST)
+                    if (count > 1 && time <= BEST)
                     {
-                        BEST = la;
-                        tr1 = i;
+                        BEST = time;
+                        otherRow = i;
                         start = false;
                     }
 
                 }
             }
-            DateTime Exelal = DateTime.Parse(dataGridView4.Rows[tr].Cells["TIME"].Value.ToString());
-            DateTime Exelal2 = DateTime.Parse(dataGridView4.Rows[tr1].Cells["TIME"].Value.ToString());
+            DateTime lastTime = DateTime.Parse(dataGridView4.Rows[lastRow].Cells["TIME"].Value.ToString());
+            DateTime bestTime = DateTime.Parse(dataGridView4.Rows[otherRow].Cells["TIME"].Value.ToString());
             string result;
-            if (Exelal > Exelal2 && !start)
+            if (lastTime > bestTime && !start)
             {
-                DateTime Sub = DateTime.Parse(Exelal.Subtract(Exelal2).ToString());
+                DateTime Sub = DateTime.Parse(lastTime.Subtract(bestTime).ToString());
                 result = "+ " + Sub.ToString("HH:mm:ss.ff");
             }
             else
             {
-                if (Exelal2 > Exelal && !start)
+                if (bestTime > lastTime && !start)
                 {
-                    DateTime Sub = DateTime.Parse(Exelal2.Subtract(Exelal).ToString());
+                    DateTime Sub = DateTime.Parse(bestTime.Subtract(lastTime).ToString());
                     result = "- " + Sub.ToString("HH:mm:ss.ff");
                 }
                 else
@@ -844,33 +844,33 @@ namespace OrienteeringStation
             }
 
 
-            dataGridView4.Rows[tr].Cells["ALL"].Value = result;
+            dataGridView4.Rows[lastRow].Cells["ALL"].Value = result;
 
             start = true;
 
             for (int i = 0; i < dataGridView4.Rows.Count - 2; i++)
             {
-                if (dataGridView4.Rows[i].Cells["NAME"].Value.ToString() == dataGridView4.Rows[tr].Cells["NAME"].Value.ToString() &
-                    dataGridView4.Rows[i].Cells["GROUP"].Value.ToString() == dataGridView4.Rows[tr].Cells["GROUP"].Value.ToString())
+                if (dataGridView4.Rows[i].Cells["NAME"].Value.ToString() == dataGridView4.Rows[lastRow].Cells["NAME"].Value.ToString() &
+                    dataGridView4.Rows[i].Cells["GROUP"].Value.ToString() == dataGridView4.Rows[lastRow].Cells["GROUP"].Value.ToString())
                 {
-                    tr1 = i;
+                    otherRow = i;
                     start = false;
                 }
             }
 
-            DateTime Exelal3 = DateTime.Parse(dataGridView4.Rows[tr1].Cells["TIME"].Value.ToString());
+            DateTime previousTime = DateTime.Parse(dataGridView4.Rows[otherRow].Cells["TIME"].Value.ToString());
 
 
-            if (Exelal > Exelal3 && !start)
+            if (lastTime > previousTime && !start)
             {
-                DateTime Sub = DateTime.Parse(Exelal.Subtract(Exelal3).ToString());
+                DateTime Sub = DateTime.Parse(lastTime.Subtract(previousTime).ToString());
                 result = "+ " + Sub.ToString("HH:mm:ss.ff");
             }
             else
             {
-                if (Exelal3 > Exelal && !start)
+                if (previousTime > lastTime && !start)
                 {
-                    DateTime Sub = DateTime.Parse(Exelal3.Subtract(Exelal).ToString());
+                    DateTime Sub = DateTime.Parse(previousTime.Subtract(lastTime).ToString());
                     result = "- " + Sub.ToString("HH:mm:ss.ff");
                 }
                 else
@@ -878,7 +878,7 @@ namespace OrienteeringStation
 
             }
 
-            dataGridView4.Rows[tr].Cells["LAST"].Value = result;
+            dataGridView4.Rows[lastRow].Cells["LAST"].Value = result;
         }
 
         private void dataGridView4_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

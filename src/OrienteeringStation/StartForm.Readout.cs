@@ -72,19 +72,19 @@ namespace OrienteeringStation
 			loadData();
 			command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
 			command.Parameters.AddWithValue("@number", _UID);
-			int _CoutUID = Convert.ToInt32(command.ExecuteScalar());
+			int _CountResult = Convert.ToInt32(command.ExecuteScalar());
 			command.Parameters.Clear();
 			DataRow _row = DataSet.Tables["result"].NewRow();
 
 			_row["UID"] = Result[0];
 			bool _ErrorColumn = false;
 			string Columns = null;
-			string _COM1 = null;
+			string _KPParameters = null;
 			for (int i = 1; i <= _CountKP / 2; i++)
 			{
 				_row["KP" + i.ToString()] = Result[i] + "," + DateTime.Parse(Result[_CountKP / 2 + i]).ToString("HH:mm:ss.ff");
 				Columns += ", KP" + i.ToString();
-				_COM1 += ", @kp" + i.ToString();
+				_KPParameters += ", @kp" + i.ToString();
 				if (i <= 2)
 				{
 					_ErrorColumn = true;
@@ -101,7 +101,7 @@ namespace OrienteeringStation
 					MessageBox.Show("Чип пуст");
 				}
 				Start = false;
-				if (_CoutUID == 0)
+				if (_CountResult == 0)
 				{
 					command.Parameters.Clear();
 					command.CommandText = "INSERT INTO result (NUMBER, UID, NAME, [GROUP]) VALUES (@number, @uid, @name, @group)";
@@ -113,7 +113,7 @@ namespace OrienteeringStation
 					command.ExecuteNonQuery();
 					command.Parameters.Clear();
 				}
-				else if (_CoutUID == 1)
+				else if (_CountResult == 1)
 				{
 					command.Parameters.Clear();
 					command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group WHERE NUMBER = @number";
@@ -158,7 +158,7 @@ namespace OrienteeringStation
 			richTextBox1.Text += "\nКП в группе: " + _KPNumber;
 			richTextBox1.Text += "\tКП собрано: " + _CountKP / 2;
 
-			int _numberOk = 0, _missedKP = 0, j = 1, _Errorcou = 0, ClineOk = 0;
+			int _numberOk = 0, _missedKP = 0, j = 1, _errorCount = 0, _foundKP = 0;
 			int _ostkp = 0;
 			if (Properties.Settings.Default.SpecifledOrder == true)
 			{
@@ -184,7 +184,7 @@ namespace OrienteeringStation
 						{
 							this.richTextBox1.Text += "KP" + (i + 1) + "-СНЯТИЕ (" + Result[j] + ")-->(" + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()) + "), ";
 							_ostkp++;
-							_Errorcou++;
+							_errorCount++;
 						}
 						j++;
 					}
@@ -209,13 +209,13 @@ namespace OrienteeringStation
                     {
                         if (int.Parse(Result[o + 1]) == int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString()))
                         {
-                            ClineOk = ClineOk + 1;
+                            _foundKP = _foundKP + 1;
                             _found = true;
                             _numberOk = _numberOk + 1;
                             break;
                         }
                     }
-                    if (!_found && i == ClineOk)
+                    if (!_found && i == _foundKP)
                     {
                         this.richTextBox1.Text += "\nНе собрано: " + int.Parse(DataSet4.Tables["settings"].Rows[0][i + 2].ToString());
                         _ostkp = _ostkp + 1;
@@ -226,29 +226,29 @@ namespace OrienteeringStation
                         _ostkp = _ostkp + 1;
                     }
                 }
-				if (ClineOk == _KPNumber)
+				if (_foundKP == _KPNumber)
 				{
                     _row["RESULT"] = "OK";
 				}
 				else
-					if (ClineOk < _KPNumber)
+					if (_foundKP < _KPNumber)
 				{
                     _row["RESULT"] = "СНЯТИЕ";
-					_missedKP = _KPNumber - ClineOk;
+					_missedKP = _KPNumber - _foundKP;
 				}
 			}
 			if (DataSet3.Tables["users"].Rows[0]["STATION MARKER"].Equals(false))
 			{
 				string min = DataSet3.Tables["users"].Rows[0]["TIME START"].ToString();
-				DateTime timeMesuare = DateTime.Parse(Result[_CountKP]);
+				DateTime timeFinish = DateTime.Parse(Result[_CountKP]);
 				DateTime timeStart = DateTime.Parse(min);
-				if (timeStart > timeMesuare)
+				if (timeStart > timeFinish)
 				{
 					MessageBox.Show("Ошибка Времени:\rВремя на станции финаша некорректно!\rПроверьте время станции!");
 				}
 				else
 				{
-					DateTime timeNow = DateTime.Parse(timeMesuare.Subtract(timeStart).ToString());
+					DateTime timeNow = DateTime.Parse(timeFinish.Subtract(timeStart).ToString());
 
 					if (Properties.Settings.Default.Penalty == true & (!Properties.Settings.Default.SpecifledOrder))
 					{
@@ -271,15 +271,15 @@ namespace OrienteeringStation
 			}
 			else if (DataSet3.Tables["users"].Rows[0]["STATION MARKER"].Equals(true))
 			{
-				DateTime timeMesuare = DateTime.Parse(Result[_CountKP]);
+				DateTime timeFinish = DateTime.Parse(Result[_CountKP]);
 				DateTime timeStart = DateTime.Parse(Result[_CountKP / 2 + 1]);
-				if (timeStart > timeMesuare)
+				if (timeStart > timeFinish)
 				{
 					MessageBox.Show("Ошибка Времени:\rВремя на станции старта или финаша некорректно!\rПроверьте время станций!");
 				}
 				else
 				{
-					DateTime timeNow = DateTime.Parse(timeMesuare.Subtract(timeStart).ToString());
+					DateTime timeNow = DateTime.Parse(timeFinish.Subtract(timeStart).ToString());
 
 					if (Properties.Settings.Default.Penalty == true & (!Properties.Settings.Default.SpecifledOrder))
 					{
@@ -351,7 +351,7 @@ namespace OrienteeringStation
 				   }
 			   }
 		   }
-			if (_CoutUID == 1)
+			if (_CountResult == 1)
 			{
 				command.Parameters.Clear();
 				command.CommandText = "DELETE FROM result WHERE NUMBER = @number";
@@ -361,7 +361,7 @@ namespace OrienteeringStation
 			}
 
 			command.Parameters.Clear();
-			command.CommandText = "INSERT INTO result (NUMBER, UID, NAME, [GROUP], TIME, RESULT" + Columns + ") VALUES(@number, @uid, @name, @group, @time, @result" + _COM1 + " )";
+			command.CommandText = "INSERT INTO result (NUMBER, UID, NAME, [GROUP], TIME, RESULT" + Columns + ") VALUES(@number, @uid, @name, @group, @time, @result" + _KPParameters + " )";
 			command.Parameters.AddWithValue("@number", _row["NUMBER"].ToString());
 			command.Parameters.AddWithValue("@uid", _row["UID"].ToString());
 			command.Parameters.AddWithValue("@name", _row["NAME"].ToString());

@@ -102,7 +102,7 @@ namespace OrienteeringStation
                         int incr = 0;
                         int incrPercP = 1;
                         int numberMiss = 0;
-                        int tempK = 0;
+                        int missedKP = 0;
                         bool timeError = false;
                        if (Properties.Settings.Default.SpecifledOrder)
                         {
@@ -151,25 +151,25 @@ namespace OrienteeringStation
                             int incrNumberKP = 0;
                             for (int j = 0; j < numberOfCP; j++)
                             {
-                                bool Chech0 = false;
+                                bool found = false;
                                 for (int s = 0; s < intColKP; s++)
                                 {
                                     string[] splitCell = dataGridView1.Rows[index2[i]].Cells[s + 6].Value.ToString().Split(',');
                                     if (int.Parse(splitCell[0]) == int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString()))
                                     {
                                         incrNumberKP++;
-                                        Chech0 = true;
+                                        found = true;
                                         break;
                                     }
 
                                 }
 
-                                if (Chech0 == false & incrNumberKP == j)
+                                if (found == false & incrNumberKP == j)
                                 {
                                     richTextBox1.Text += "\nНе собрано: " + int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString());
                                     numberMiss++;
                                 }
-                                else if (Chech0 == false)
+                                else if (found == false)
                                 {
                                     richTextBox1.Text += ", " + int.Parse(DataSet4.Tables["settings"].Rows[0][j + 2].ToString());
                                     numberMiss++;
@@ -182,7 +182,7 @@ namespace OrienteeringStation
                             else if (incrNumberKP < numberOfCP)
                             {
                                 dataGridView1.Rows[index2[i]].Cells["RESULT"].Value = "СНЯТИЕ";
-                                tempK = numberOfCP - incrNumberKP;
+                                missedKP = numberOfCP - incrNumberKP;
                             }
                         }
 
@@ -205,12 +205,12 @@ namespace OrienteeringStation
                                 DateTime time1 = DateTime.Parse(fintime.Subtract(start).ToString());
                                 if (Properties.Settings.Default.Penalty & !Properties.Settings.Default.SpecifledOrder)
                                 {
-                                    TimeSpan ps1 = TimeSpan.Parse(Properties.Settings.Default.PenaltyTime);
+                                    TimeSpan penaltyTime = TimeSpan.Parse(Properties.Settings.Default.PenaltyTime);
                                     TimeSpan penalty = TimeSpan.Parse("00:00:00");
-                                    for (int j =0; j < tempK; j++)
+                                    for (int j =0; j < missedKP; j++)
                                     {
-                                        penalty = penalty.Add(ps1);
-                                        time1 = time1.Add(ps1);
+                                        penalty = penalty.Add(penaltyTime);
+                                        time1 = time1.Add(penaltyTime);
                                         dataGridView1.Rows[index2[i]].Cells["RESULT"].Value = "OK";
                                     }
                                     if (penalty.ToString() != "00:00:00")
@@ -238,12 +238,12 @@ namespace OrienteeringStation
                                 DateTime time1 = DateTime.Parse(finishTime.Subtract(startTime).ToString());
                                 if (Properties.Settings.Default.Penalty & !Properties.Settings.Default.SpecifledOrder)
                                 {
-                                    TimeSpan ps1 = TimeSpan.Parse(Properties.Settings.Default.PenaltyTime);
+                                    TimeSpan penaltyTime = TimeSpan.Parse(Properties.Settings.Default.PenaltyTime);
                                     TimeSpan penalty = TimeSpan.Parse("00:00:00");
-                                    for (int j = 0; j < tempK; j++)
+                                    for (int j = 0; j < missedKP; j++)
                                     {
-                                        penalty = penalty.Add(ps1);
-                                        time1 = time1.Add(ps1);
+                                        penalty = penalty.Add(penaltyTime);
+                                        time1 = time1.Add(penaltyTime);
                                         dataGridView1.Rows[index2[i]].Cells["RESULT"].Value = "OK";
                                     }
                                     if (penalty.ToString() != "00:00:00")
@@ -339,7 +339,7 @@ namespace OrienteeringStation
 
         private void SaveResultRow(int row)
         {
-            string request3 = "UPDATE result SET NAME = @name, UID = @uid, [GROUP] = @group, TIME = @time, RESULT = @result";
+            string request = "UPDATE result SET NAME = @name, UID = @uid, [GROUP] = @group, TIME = @time, RESULT = @result";
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@name", dataGridView1.Rows[row].Cells["NAME"].Value.ToString());
             command.Parameters.AddWithValue("@uid", dataGridView1.Rows[row].Cells["UID"].Value.ToString());
@@ -348,13 +348,13 @@ namespace OrienteeringStation
             command.Parameters.AddWithValue("@result", dataGridView1.Rows[row].Cells["RESULT"].Value.ToString());
             for (int j = 0; j < dataGridView1.ColumnCount - 6; j++)
             {
-                request3 = request3 + ", KP" + (j + 1).ToString() + " = @kp" + (j + 1).ToString();
+                request = request + ", KP" + (j + 1).ToString() + " = @kp" + (j + 1).ToString();
                 command.Parameters.AddWithValue("@kp" + (j + 1).ToString(), dataGridView1.Rows[row].Cells["KP" + (j + 1).ToString()].Value.ToString());
             }
-            request3 = request3 + " WHERE NUMBER = @number";
+            request = request + " WHERE NUMBER = @number";
             command.Parameters.AddWithValue("@number", dataGridView1.Rows[row].Cells["NUMBER"].Value.ToString());
 
-            command.CommandText = request3;
+            command.CommandText = request;
             command.ExecuteNonQuery();
             command.Parameters.Clear();
         }
@@ -481,33 +481,33 @@ namespace OrienteeringStation
 
         private void serialPort2_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string POT1 = serialPort2.ReadExisting();
-            BeginInvoke(new LineReceivedEvent1(LineReceived1), POT1);
+            string text = serialPort2.ReadExisting();
+            BeginInvoke(new LineReceivedEvent1(LineReceived1), text);
         }
-        private  void LineReceived1(String POT1)
+        private  void LineReceived1(String text)
         {
             try
             {
-                POTi += POT1;
-                if (POTi.Contains('k'))
+                ReceivedText += text;
+                if (ReceivedText.Contains('k'))
                 {  
-                    label20.Text = POTi.Replace("c", "").Replace("k", "");
-                    richTextBox2.Text += POTi;
-                    POTi = ""; 
+                    label20.Text = ReceivedText.Replace("c", "").Replace("k", "");
+                    richTextBox2.Text += ReceivedText;
+                    ReceivedText = ""; 
                 }
-                if (POTi.Contains(';'))
+                if (ReceivedText.Contains(';'))
                 {
 
-                    DateTime dateTime = DateTime.Parse(POTi.Replace(";", ""));
+                    DateTime dateTime = DateTime.Parse(ReceivedText.Replace(";", ""));
                     label14.Text = dateTime.ToString("HH:mm:ss.fff");
-                    POTi = "";    
+                    ReceivedText = "";    
                 }
-                if(POTi.Contains('s'))
+                if(ReceivedText.Contains('s'))
                 { 
                     serialPort2.Write("c");
-                    POTi = ""; 
+                    ReceivedText = ""; 
                 }
-                if (POTi.Contains('R'))
+                if (ReceivedText.Contains('R'))
                 {
                     label18.Visible = true;
                     checkBox2.Visible = true;
@@ -515,9 +515,9 @@ namespace OrienteeringStation
                     checkBox4.Visible = true;
                     checkBox5.Visible = true;
                     checkBox6.Visible = true;
-                    POTi = POTi.Replace("R", ",");
-                    string[] results = POTi.Split(',');
-                    POTi = "";
+                    ReceivedText = ReceivedText.Replace("R", ",");
+                    string[] results = ReceivedText.Split(',');
+                    ReceivedText = "";
                     if (results[0] == "0")
                     {
                         checkBox3.Checked = false;
@@ -535,11 +535,11 @@ namespace OrienteeringStation
                         checkBox2.Checked = true;
                     }
                 }
-                if (POTi.Contains('g'))
+                if (ReceivedText.Contains('g'))
                 {
-                    POTi = POTi.Replace("g", ",");
-                    string[] results2 = POTi.Split(',');
-                    POTi = "";
+                    ReceivedText = ReceivedText.Replace("g", ",");
+                    string[] results2 = ReceivedText.Split(',');
+                    ReceivedText = "";
                     if (results2[0] == "0")
                     {
                         checkBox4.Checked = true;

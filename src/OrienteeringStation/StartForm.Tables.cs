@@ -848,9 +848,9 @@ namespace OrienteeringStation
         private void dataGridView2_SelectionChanged(object sender, EventArgs e)
         {
             SelectionChangedDGV2 = true;
-            LX = 0;
-            LY = 0;
-            col = 0;
+            SearchColumn = 0;
+            SearchRow = 0;
+            SearchIndex = 0;
 
         }
 

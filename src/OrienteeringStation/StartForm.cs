@@ -17,7 +17,7 @@ namespace OrienteeringStation
         #region Перменные
         #region Строки
         private string TextSort = "";
-        private string POTi;
+        private string ReceivedText;
         private Preview preview = new Preview();
         #endregion
         #region Data
@@ -60,7 +60,7 @@ namespace OrienteeringStation
         private int LastCells = -1;
         private int Lenght;
         private int LastCollections;
-        public int LX, LY, col;
+        public int SearchColumn, SearchRow, SearchIndex;
         private string SelectG = "";
         #endregion
         #region Other
@@ -68,11 +68,11 @@ namespace OrienteeringStation
         public List<DataGridViewCell> DGVCells = new List<DataGridViewCell>();
         public bool SelectionChangedDGV2 = true;
         #endregion
-        #region Analost's
+        #region Станция
         private DateTime GTime;
         public string ReturnComments = "";
         #endregion
-        #region Analost's2
+        #region Окна
         private ResultAdd ResultAdd;
         public int[] LastClickCell = new int[2];
         #endregion
@@ -404,43 +404,43 @@ namespace OrienteeringStation
             this.BeginInvoke(new LineReceivedEvent(LineReceived), Buff);
         }
 
-        private void LineReceived(string POT)
+        private void LineReceived(string text)
         {
             try
             {
-                POTi = POTi + POT;
-                if (POTi.Contains("StrartingMasters"))
+                ReceivedText = ReceivedText + text;
+                if (ReceivedText.Contains("StrartingMasters"))
                 {
                     serialPort1.Write("z");
-                    POTi = "";
+                    ReceivedText = "";
                 }
                 else
                 {
-                    if (POTi.Contains("g"))
+                    if (ReceivedText.Contains("g"))
                     {
-                        POTi = POTi.Replace("g", ",");
-                        POTi = "";
+                        ReceivedText = ReceivedText.Replace("g", ",");
+                        ReceivedText = "";
                     }
 
                     #region СЧИТЫВЕНИЕ
                     else
                     {
-                        if (POTi.Contains(';'))
+                        if (ReceivedText.Contains(';'))
                         {
-                            if (POTi.Contains('R') && !Settings.Default.UIDCheinge)
+                            if (ReceivedText.Contains('R') && !Settings.Default.UIDCheinge)
                             {
-                                string[] PO = POTi.Split(new char[] {';', ','});
-                                POTi = "";
+                                string[] mark = ReceivedText.Split(new char[] {';', ','});
+                                ReceivedText = "";
                                 richTextBox1.Text += "\n";
-                                for (int i = 0; i < PO.Length; i++)
+                                for (int i = 0; i < mark.Length; i++)
                                 {
-                                    richTextBox1.Text += PO[i];
+                                    richTextBox1.Text += mark[i];
                                     richTextBox1.Text += ",";
                                 }
 
                                 command.CommandText = "SELECT * FROM users WHERE UID in (@uid);";
                                 command.Parameters.Clear();
-                                command.Parameters.AddWithValue("@uid", PO[1]);
+                                command.Parameters.AddWithValue("@uid", mark[1]);
                                 adapter = new SQLiteDataAdapter(command);
                                 DataSet3 = new DataSet();
                                 adapter.Fill(DataSet3, "users");
@@ -448,17 +448,17 @@ namespace OrienteeringStation
 
                                 if (DataSet3.Tables["users"].Rows.Count == 0)
                                 {
-                                    richTextBox1.Text += "Радио:\r" + "Получина отметка с радиостанции с незарегистрированным чипом!\r" + "Номер Чипа: " + PO[1];
+                                    richTextBox1.Text += "Радио:\r" + "Получина отметка с радиостанции с незарегистрированным чипом!\r" + "Номер Чипа: " + mark[1];
                                     richTextBox1.Focus();
                                     richTextBox1.Select(richTextBox1.TextLength - 1, 1);
                                     return;
                                 }
 
                                 #region Добавление новой колонны
-                                if (int.Parse(PO[4]) + 1 > dataGridView1.Columns.Count - 6)
+                                if (int.Parse(mark[4]) + 1 > dataGridView1.Columns.Count - 6)
                                 {
                                     int points = (dataGridView1.Columns.Count) - 6;
-                                    for (int i = points; i < int.Parse(PO[4]) + 1; i++)
+                                    for (int i = points; i < int.Parse(mark[4]) + 1; i++)
                                     {
                                         command.CommandText = "ALTER TABLE result ADD KP" + (i + 1).ToString() + " TEXT NULL";
                                         command.ExecuteNonQuery();
@@ -470,39 +470,39 @@ namespace OrienteeringStation
                                 command.CommandText = "SELECT COUNT(*) FROM result WHERE NUMBER = @number;";
                                 command.Parameters.Clear();
                                 command.Parameters.AddWithValue("@number", DataSet3.Tables["users"].Rows[0]["NUMBER"]);
-                                int P = Convert.ToInt32(command.ExecuteScalar());
+                                int resultCount = Convert.ToInt32(command.ExecuteScalar());
                                 command.Parameters.Clear();
                                 DataRow dataRow = DataSet.Tables["result"].NewRow();
 
-                                dataRow["UID"] = PO[1];
-                                dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()] = PO[2] + "," + PO[3];
+                                dataRow["UID"] = mark[1];
+                                dataRow["KP" + (int.Parse(mark[4]) + 1).ToString()] = mark[2] + "," + mark[3];
                                 dataRow["NAME"] = DataSet3.Tables["users"].Rows[0]["NAME"];
                                 dataRow["GROUP"] = DataSet3.Tables["users"].Rows[0]["GROUP"];
                                 dataRow["NUMBER"] = DataSet3.Tables["users"].Rows[0]["NUMBER"];
 
-                                if (P == 1)
+                                if (resultCount == 1)
                                 {
-                                    command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group, KP" + (int.Parse(PO[4]) + 1).ToString() + " = @kp  WHERE NUMBER = @number;";
+                                    command.CommandText = "UPDATE result SET NUMBER = @number, UID = @uid, NAME = @name, [GROUP] = @group, KP" + (int.Parse(mark[4]) + 1).ToString() + " = @kp  WHERE NUMBER = @number;";
                                     command.Parameters.Clear();
                                     command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
                                     command.Parameters.AddWithValue("@uid", dataRow["UID"]);
                                     command.Parameters.AddWithValue("@name", dataRow["NAME"]);
                                     command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
-                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(mark[4]) + 1).ToString()]);
                                     command.CommandType = CommandType.Text;
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();
                                 }
-                                else if (P == 0)
+                                else if (resultCount == 0)
                                 {
                                     command.CommandText =
-                                        "INSERT INTO result (RESULT, TIME, [GROUP], NAME, UID, NUMBER, KP" + (int.Parse(PO[4]) + 1).ToString() + ") VALUES (NULL, NULL, @group, @name, @uid, @number, @kp)";
+                                        "INSERT INTO result (RESULT, TIME, [GROUP], NAME, UID, NUMBER, KP" + (int.Parse(mark[4]) + 1).ToString() + ") VALUES (NULL, NULL, @group, @name, @uid, @number, @kp)";
                                     command.Parameters.Clear();
                                     command.Parameters.AddWithValue("@group", dataRow["GROUP"]);
                                     command.Parameters.AddWithValue("@name", dataRow["NAME"]);
                                     command.Parameters.AddWithValue("@uid", dataRow["UID"]);
                                     command.Parameters.AddWithValue("@number", dataRow["NUMBER"]);
-                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(PO[4]) + 1).ToString()]);
+                                    command.Parameters.AddWithValue("@kp", dataRow["KP" + (int.Parse(mark[4]) + 1).ToString()]);
                                     command.CommandType = CommandType.Text;
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();
@@ -516,8 +516,8 @@ namespace OrienteeringStation
                             #region ОБРАБОТКА РЕЗУЛЬТАТА
                             else
                             {
-                                string[] Points = POTi.Split(new char[] {';', ','});
-                                POTi = "";
+                                string[] Points = ReceivedText.Split(new char[] {';', ','});
+                                ReceivedText = "";
                                 richTextBox1.Text += "\n";
                                 ОбработкаРезультата(Points);
                             }

@@ -922,7 +922,7 @@ namespace OrienteeringStation {
         private System.Windows.Forms.TextBox Number;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private WindowsFormsControlLibrary2.FlatComboBox FLP = new WindowsFormsControlLibrary2.FlatComboBox();
+        private WindowsFormsControlLibrary2.FlatComboBox YearBox = new WindowsFormsControlLibrary2.FlatComboBox();
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label label10;

@@ -51,14 +51,14 @@ namespace OrienteeringStation
 
         private void UserYear6_VisibleChanged(object sender, EventArgs e)
         {
-            FLP = sender as WindowsFormsControlLibrary2.FlatComboBox;
+            YearBox = sender as WindowsFormsControlLibrary2.FlatComboBox;
             LoadYear();
         }
         private void LoadYear()
         {
             try
             {
-                if (FLP.Name == "UserYear2")
+                if (YearBox.Name == "UserYear2")
                 {
                     if (UserYear2.Items.Count == 1)
                     {
@@ -71,7 +71,7 @@ namespace OrienteeringStation
                         return;
                     }
                 }
-                else if (FLP.Name == "UserYear3")
+                else if (YearBox.Name == "UserYear3")
                 {
                     if (UserYear3.Items.Count == 1)
                     {
@@ -84,7 +84,7 @@ namespace OrienteeringStation
                         return;
                     }
                 }
-                else if (FLP.Name == "UserYear4")
+                else if (YearBox.Name == "UserYear4")
                 {
                     if (UserYear4.Items.Count == 1)
                     {
@@ -97,7 +97,7 @@ namespace OrienteeringStation
                         return;
                     }
                 }
-                else if (FLP.Name == "UserYear5")
+                else if (YearBox.Name == "UserYear5")
                 {
                     if (UserYear5.Items.Count == 1)
                     {
@@ -110,7 +110,7 @@ namespace OrienteeringStation
                         return;
                     }
                 }
-                else if (FLP.Name == "UserYear6")
+                else if (YearBox.Name == "UserYear6")
                 {
                     if (UserYear6.Items.Count == 1)
                     {
@@ -408,24 +408,24 @@ namespace OrienteeringStation
                             Number.Text = OrienteeringStation.Properties.Settings.Default.ToClearNumber.ToString();
                             else
                                 {
-                            float fff = float.Parse(Number.Text) + OrienteeringStation.Properties.Settings.Default.ToAINumber;
-                            Number.Text = fff.ToString();
+                            float nextNumber = float.Parse(Number.Text) + OrienteeringStation.Properties.Settings.Default.ToAINumber;
+                            Number.Text = nextNumber.ToString();
                                 }
 
                         if (OrienteeringStation.Properties.Settings.Default.ClearUID)
                         UID.Text = OrienteeringStation.Properties.Settings.Default.ToClearUID;
                         else
                         {
-                            int ggg = int.Parse(UID.Text) + int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
-                            UID.Text = ggg.ToString();
+                            int nextUID = int.Parse(UID.Text) + int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
+                            UID.Text = nextUID.ToString();
                         }
 
                         if (OrienteeringStation.Properties.Settings.Default.ClearTS)
                         TimeStart.Text = OrienteeringStation.Properties.Settings.Default.ToClearTS.ToString();
                         else if (TimeStart.Text != "  :  :")
                         {
-                            DateTime c = DateTime.Parse(TimeStart.Text).Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
-                            TimeStart.Text = c.ToString("HH:mm:ss");
+                            DateTime nextTimeStart = DateTime.Parse(TimeStart.Text).Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
+                            TimeStart.Text = nextTimeStart.ToString("HH:mm:ss");
                         }
                     }
                     else
