@@ -19,7 +19,7 @@ namespace OrienteeringStation
         {
             OK = new Button();
             Cancel = new Button();
-            richTextBox1 = new MaskedTextBox();
+            maskedTextBoxKP = new MaskedTextBox();
             textBox1 = new System.Windows.Forms.TextBox();
             label2 = new System.Windows.Forms.Label();
             label1 = new System.Windows.Forms.Label();
@@ -61,20 +61,20 @@ namespace OrienteeringStation
             Cancel.UseVisualStyleBackColor = false;
             Cancel.Click += Cancel_Click;
             // 
-            // richTextBox1
+            // maskedTextBoxKP
             // 
-            richTextBox1.BackColor = Color.DimGray;
-            richTextBox1.BorderStyle = BorderStyle.FixedSingle;
-            richTextBox1.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
-            richTextBox1.ForeColor = Color.White;
-            richTextBox1.Location = new Point(15, 83);
-            richTextBox1.Mask = "00";
-            richTextBox1.Name = "richTextBox1";
-            richTextBox1.Size = new Size(346, 24);
-            richTextBox1.TabIndex = 1;
-            richTextBox1.MouseClick += richTextBox1_MouseClick;
-            richTextBox1.KeyPress += richTextBox1_KeyPress;
-            richTextBox1.KeyUp += richTextBox1_KeyUp;
+            maskedTextBoxKP.BackColor = Color.DimGray;
+            maskedTextBoxKP.BorderStyle = BorderStyle.FixedSingle;
+            maskedTextBoxKP.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            maskedTextBoxKP.ForeColor = Color.White;
+            maskedTextBoxKP.Location = new Point(15, 83);
+            maskedTextBoxKP.Mask = "00";
+            maskedTextBoxKP.Name = "maskedTextBoxKP";
+            maskedTextBoxKP.Size = new Size(346, 24);
+            maskedTextBoxKP.TabIndex = 1;
+            maskedTextBoxKP.MouseClick += maskedTextBoxKP_MouseClick;
+            maskedTextBoxKP.KeyPress += maskedTextBoxKP_KeyPress;
+            maskedTextBoxKP.KeyUp += maskedTextBoxKP_KeyUp;
             // 
             // textBox1
             // 
@@ -120,7 +120,7 @@ namespace OrienteeringStation
             maskedTextBox1.Size = new Size(185, 24);
             maskedTextBox1.TabIndex = 0;
             maskedTextBox1.Visible = false;
-            maskedTextBox1.MouseClick += richTextBox1_MouseClick;
+            maskedTextBox1.MouseClick += maskedTextBoxKP_MouseClick;
             maskedTextBox1.KeyUp += maskedTextBox1_KeyUp;
             // 
             // textBox2
@@ -143,7 +143,7 @@ namespace OrienteeringStation
             BackColor = Color.FromArgb(43, 43, 43);
             ClientSize = new Size(373, 157);
             Controls.Add(maskedTextBox1);
-            Controls.Add(richTextBox1);
+            Controls.Add(maskedTextBoxKP);
             Controls.Add(textBox2);
             Controls.Add(textBox1);
             Controls.Add(label2);
@@ -165,7 +165,7 @@ namespace OrienteeringStation
 
         private Button OK;
         private Button Cancel;
-        private MaskedTextBox richTextBox1;
+        private MaskedTextBox maskedTextBoxKP;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;

@@ -11,12 +11,12 @@ namespace OrienteeringStation
 
         private string KPS = "";
 
-        private readonly bool Status;
+        private readonly bool WholeRow;
 
-        public EditSettings(bool mess)
+        public EditSettings(bool wholeRow)
         {
             InitializeComponent();
-            Status = mess;
+            WholeRow = wholeRow;
         }
 
         private void OK_Click(object sender, EventArgs e)
@@ -29,9 +29,9 @@ namespace OrienteeringStation
             try
             {
                 var main = Owner as StartForm;
-                var arr = richTextBox1.Text.Split(',');
+                var arr = maskedTextBoxKP.Text.Split(',');
                 var vs = "";
-                if (Status)
+                if (WholeRow)
                 {
                     if (main.dataGridView3.Columns.Count - 2 < arr.Count())
                     {
@@ -93,13 +93,13 @@ namespace OrienteeringStation
             Close();
         }
 
-        private void richTextBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void maskedTextBoxKP_KeyPress(object sender, KeyPressEventArgs e)
         {
             var ch = new ClassGraphics();
             ch.RenderKP(sender, e);
         }
 
-        private void richTextBox1_KeyUp(object sender, KeyEventArgs e)
+        private void maskedTextBoxKP_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return) Complite();
 
@@ -107,9 +107,9 @@ namespace OrienteeringStation
             ch.RenderKP(sender);
         }
 
-        private void richTextBox1_MouseClick(object sender, MouseEventArgs e)
+        private void maskedTextBoxKP_MouseClick(object sender, MouseEventArgs e)
         {
-            if (richTextBox1.Text == "") richTextBox1.Select(0, 0);
+            if (maskedTextBoxKP.Text == "") maskedTextBoxKP.Select(0, 0);
         }
 
         private void EditSettings_Shown(object sender, EventArgs e)
@@ -120,7 +120,7 @@ namespace OrienteeringStation
                 var indeks = main.dataGridView3.SelectedCells[0].RowIndex;
                 ID = int.Parse(main.dataGridView3.Rows[indeks].Cells["id"].Value.ToString());
 
-                if (Status)
+                if (WholeRow)
                 {
                     textBox1.Text = main.dataGridView3.Rows[indeks].Cells["COMMAND"].Value.ToString();
                     for (var i = 0; i < main.dataGridView3.ColumnCount - 2; i++)
@@ -131,20 +131,20 @@ namespace OrienteeringStation
                         {
                             var a = main.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
                             if (a.Length < 2)
-                                richTextBox1.Text = "0" + a;
+                                maskedTextBoxKP.Text = "0" + a;
                             else
-                                richTextBox1.Text = a;
+                                maskedTextBoxKP.Text = a;
                         }
                         else
                         {
                             var a = main.dataGridView3.Rows[indeks].Cells["KP" + (i + 1).ToString()].Value.ToString();
-                            var text = richTextBox1.Text;
-                            richTextBox1.Mask += "\\,00";
-                            richTextBox1.Text = text;
+                            var text = maskedTextBoxKP.Text;
+                            maskedTextBoxKP.Mask += "\\,00";
+                            maskedTextBoxKP.Text = text;
                             if (a.Length < 2)
-                                richTextBox1.Text += "0" + a;
+                                maskedTextBoxKP.Text += "0" + a;
                             else
-                                richTextBox1.Text += a;
+                                maskedTextBoxKP.Text += a;
                         }
                     }
 
@@ -152,7 +152,7 @@ namespace OrienteeringStation
                 }
                 else
                 {
-                    richTextBox1.Visible = false;
+                    maskedTextBoxKP.Visible = false;
                     textBox1.Visible = false;
                     label1.Visible = false;
                     Size = new Size(230, 155);

@@ -236,9 +236,9 @@ public partial class StartForm : Form
             }
 
         }
-        catch (Exception er)
+        catch (Exception ex)
         {
-            MessageBox.Show("Код ошибки #304\n" + er.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Код ошибки #304\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
 

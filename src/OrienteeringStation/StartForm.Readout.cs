@@ -463,10 +463,10 @@ namespace OrienteeringStation
 				dataGridView1.DataSource = DataSet.Tables["result"];;
 				StatusUpdate.Visible=false;
 			}
-			catch (Exception gh)
+			catch (Exception ex)
 			{
 				command.Parameters.Clear();
-				System.Windows.Forms.MessageBox.Show("Код ошибки #165\n" + gh.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				System.Windows.Forms.MessageBox.Show("Код ошибки #165\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				richTextBox1.Text += "\n•error #165";
 				StatusUpdate.Visible=false;
 			}
@@ -510,10 +510,10 @@ namespace OrienteeringStation
 				}
 				StatusUpdate.Visible=false;
 			}
-			catch (Exception gh)
+			catch (Exception ex)
 			{
 				command.Parameters.Clear();
-				System.Windows.Forms.MessageBox.Show("Код ошибки #200\n" + gh.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				System.Windows.Forms.MessageBox.Show("Код ошибки #200\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				richTextBox2.Text += "\nerror #200";
 				StatusUpdate.Visible=false;
 			}
@@ -532,9 +532,9 @@ namespace OrienteeringStation
 				StatusUpdate.Visible=false;
 				dataGridView3.Columns["Id"].Visible = false;
 			}
-			catch (Exception gh)
+			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBox.Show("Код ошибки #363\n" + gh.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				System.Windows.Forms.MessageBox.Show("Код ошибки #363\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				richTextBox3.Text += "\nerror #363";
 				StatusUpdate.Visible=false;
 			}

@@ -389,21 +389,21 @@ namespace OrienteeringStation
                     ClearDS3();
                 }
             }
-            catch (Exception dr)
+            catch (Exception ex)
             {
                 if (tabControl1.SelectedIndex == 0)
                 {
-                    MessageBox.Show("Код ошибки #199\n" + dr.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Код ошибки #199\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     richTextBox1.Text += "\n•error #199";
                 }
                 if (tabControl1.SelectedIndex == 1)
                 {
-                    MessageBox.Show("Код ошибки #299\n" + dr.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Код ошибки #299\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     richTextBox2.Text += "\nerror #299";
                 }
                 if (tabControl1.SelectedIndex == 2)
                 {
-                    MessageBox.Show("Код ошибки #399\n" + dr.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Код ошибки #399\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     richTextBox3.Text += "\nerror #399";
                 }
             }
@@ -446,9 +446,9 @@ namespace OrienteeringStation
 
                 }
             }
-            catch (Exception esk)
+            catch (Exception ex)
             {
-                MessageBox.Show("Код ошибки #252\n" + esk.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Код ошибки #252\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 richTextBox2.Text += "\nerror #252";
             }
 
@@ -562,9 +562,9 @@ namespace OrienteeringStation
                 }
 
             }
-            catch (Exception sf)
+            catch (Exception ex)
             {
-                MessageBox.Show("Код ошибки #450\n" + sf.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Код ошибки #450\n" + ex.Message, "Ошибка!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
            
         }

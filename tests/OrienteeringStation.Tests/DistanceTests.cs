@@ -14,14 +14,14 @@ namespace OrienteeringStation.Tests
         /// </summary>
         private static void TypeKP(EditSettings form, string digits)
         {
-            MaskedTextBox box = Ui.Part<MaskedTextBox>(form, "richTextBox1");
+            MaskedTextBox box = Ui.Part<MaskedTextBox>(form, "maskedTextBoxKP");
             MethodInfo onKeyPress = typeof(MaskedTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (char c in digits)
             {
                 KeyPressEventArgs press = new KeyPressEventArgs(c);
-                Ui.Invoke(form, "richTextBox1_KeyPress", box, press);
+                Ui.Invoke(form, "maskedTextBoxKP_KeyPress", box, press);
                 onKeyPress.Invoke(box, new object[] { press });
-                Ui.Invoke(form, "richTextBox1_KeyUp", box, new KeyEventArgs(Keys.D0 + (c - '0')));
+                Ui.Invoke(form, "maskedTextBoxKP_KeyUp", box, new KeyEventArgs(Keys.D0 + (c - '0')));
             }
         }
 
@@ -104,10 +104,10 @@ namespace OrienteeringStation.Tests
                 ui.Click("EditRow_Click");
                 EditSettings form = ui.Owned<EditSettings>();
                 Application.DoEvents();
-                MaskedTextBox box = Ui.Part<MaskedTextBox>(form, "richTextBox1");
+                MaskedTextBox box = Ui.Part<MaskedTextBox>(form, "maskedTextBoxKP");
                 Assert.Equal("31,32,33", box.Text);
                 box.Text = "31,32";
-                Ui.Invoke(form, "richTextBox1_KeyUp", box, new KeyEventArgs(Keys.Back));
+                Ui.Invoke(form, "maskedTextBoxKP_KeyUp", box, new KeyEventArgs(Keys.Back));
                 Assert.Equal("00\\,00", box.Mask);
                 Ui.Invoke(form, "OK_Click", null, EventArgs.Empty);
                 Assert.Equal("31|32|", Row(ui, "M21"));
