@@ -266,7 +266,7 @@ namespace OrienteeringStation
             }
         }
 
-        public void Print12(object sender, PrintPageEventArgs e)
+        public void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             try
             {
