@@ -71,14 +71,14 @@ namespace OrienteeringStation
         {
             char ch = e.KeyChar;
 
-            if (!Char.IsDigit(ch) && ch != 8) e.Handled = true;
+            if (!Char.IsDigit(ch) && ch != (char)Keys.Back) e.Handled = true;
         }
 
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
             char ch = e.KeyChar;
 
-            if (!Char.IsDigit(ch) && ch != 8) e.Handled = true;
+            if (!Char.IsDigit(ch) && ch != (char)Keys.Back) e.Handled = true;
         }
 
         private void ЗагрузкаДанных()

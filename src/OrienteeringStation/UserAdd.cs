@@ -578,7 +578,7 @@ namespace OrienteeringStation
         private void Number_KeyPress(object sender, KeyPressEventArgs e)
         {
             char a = e.KeyChar;
-            if (!char.IsDigit(a) && a != 8 && a != ',') //цифры, клавиша BackSpace и запятая 
+            if (!char.IsDigit(a) && a != (char)Keys.Back && a != ',') //цифры, клавиша BackSpace и запятая 
                 e.Handled = true;
         }
     }
