@@ -322,6 +322,12 @@ namespace OrienteeringStation
                             catch
                             {
                                 label6.ForeColor = System.Drawing.Color.Red;
+                                if (StartTime.Checked)
+                                {
+                                    toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
+                                    toolStripStatusLabel1.Text = "Error";
+                                    return;
+                                }
                             }
                         }
                         string Q =
@@ -414,17 +420,17 @@ namespace OrienteeringStation
 
                         if (OrienteeringStation.Properties.Settings.Default.ClearUID)
                         UID.Text = OrienteeringStation.Properties.Settings.Default.ToClearUID;
-                        else
+                        else if (int.TryParse(UID.Text, out int nextUID))
                         {
-                            int nextUID = int.Parse(UID.Text) + int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
+                            nextUID += int.Parse(OrienteeringStation.Properties.Settings.Default.ToAIUID);
                             UID.Text = nextUID.ToString();
                         }
 
                         if (OrienteeringStation.Properties.Settings.Default.ClearTS)
                         TimeStart.Text = OrienteeringStation.Properties.Settings.Default.ToClearTS.ToString();
-                        else if (TimeStart.Text != "  :  :")
+                        else if (DateTime.TryParse(TimeStart.Text, out DateTime nextTimeStart))
                         {
-                            DateTime nextTimeStart = DateTime.Parse(TimeStart.Text).Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
+                            nextTimeStart = nextTimeStart.Add(OrienteeringStation.Properties.Settings.Default.ToAITS);
                             TimeStart.Text = nextTimeStart.ToString("HH:mm:ss");
                         }
                     }

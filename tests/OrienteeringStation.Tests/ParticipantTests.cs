@@ -38,6 +38,12 @@ namespace OrienteeringStation.Tests
                 Assert.Equal(0L, ui.Scalar("SELECT COUNT(*) FROM users"));
 
                 Ui.Part<TextBox>(add, "UserName1").Text = "Иванов";
+                Ui.Part<MaskedTextBox>(add, "TimeStart").Text = "10:  :00";
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal(Color.Red, Ui.Part<Label>(add, "label6").ForeColor);
+                Assert.Equal(0L, ui.Scalar("SELECT COUNT(*) FROM users"));
+
+                Ui.Part<MaskedTextBox>(add, "TimeStart").Text = "10:00:00";
                 Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
                 Assert.Equal(Color.White, Ui.Part<Label>(add, "label2").ForeColor);
                 Assert.Equal("", Ui.Part<TextBox>(add, "UserName1").Text);
@@ -49,6 +55,12 @@ namespace OrienteeringStation.Tests
                 Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
                 Assert.Equal(2, ui.Form.dataGridView2.RowCount);
                 Assert.Equal("10:01:00", ui.Scalar("SELECT [TIME START] FROM users WHERE NAME = 'Петров'"));
+
+                Ui.Part<TextBox>(add, "UID").Text = "";
+                Ui.Part<TextBox>(add, "UserName1").Text = "Сидоров";
+                Ui.Invoke(add, "button3_Click", null, EventArgs.Empty);
+                Assert.Equal("Участник добален", Ui.Part<ToolStripStatusLabel>(add, "toolStripStatusLabel1").Text);
+                Assert.Equal("10:03:00", Ui.Part<MaskedTextBox>(add, "TimeStart").Text);
                 add.Close();
             }
         }
