@@ -185,6 +185,7 @@ namespace OrienteeringStation
                             catch
                             {
                                 MessageBox.Show("Время введено некорректно!", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
                             for (int i = 0; i < DataSet1.Tables["users"].Rows.Count; i++)
                             {

@@ -320,6 +320,11 @@ namespace OrienteeringStation.Tests
             {
                 ui.Click("переносСтартаToolStripMenuItem_Click");
                 Assert.Equal(1, ui.Get<TabControl>("tabControl1").SelectedIndex);
+                long changes = (long)ui.Scalar("SELECT total_changes()");
+                ui.Get<TextBox>("textBox4").Text = "00:99:00";
+                ui.Answering(() => ui.Click("button4_Click"), DialogResult.Yes, DialogResult.OK);
+                Assert.Contains(ui.Messages, m => m.Contains("Время введено некорректно!"));
+                Assert.Equal(changes, ui.Scalar("SELECT total_changes()"));
                 ui.Get<TextBox>("textBox4").Text = "00:10:00";
                 ui.Answering(() => ui.Click("button4_Click"), DialogResult.Yes);
                 Assert.Equal("10:10:00", ui.Scalar("SELECT [TIME START] FROM users WHERE NUMBER = 1"));
