@@ -18,10 +18,10 @@ namespace OrienteeringStation
         private float number;
         private string rank;
         private string year;
-        private char pol;
+        private string pol;
         private string group;
         private string command;
-        private int uid;
+        private string uid;
         private DateTime timeStart;
         private bool stationsMarker;
 
@@ -94,11 +94,11 @@ namespace OrienteeringStation
                 number = float.Parse(main.dataGridView2["NUMBER", row].Value.ToString());
                 rank = main.dataGridView2["RANK", row].Value.ToString();
                 year = main.dataGridView2["YEAR", row].Value.ToString();
-                pol = char.Parse(main.dataGridView2["POL", row].Value.ToString());
+                pol = main.dataGridView2["POL", row].Value.ToString();
                 group = main.dataGridView2["GROUP", row].Value.ToString();
                 command = main.dataGridView2["COMMAND", row].Value.ToString();
-                uid = int.Parse(main.dataGridView2["UID", row].Value.ToString());
-                timeStart = DateTime.Parse(main.dataGridView2["TIME START", row].Value.ToString());
+                uid = main.dataGridView2["UID", row].Value.ToString();
+                DateTime.TryParse(main.dataGridView2["TIME START", row].Value.ToString(), out timeStart);
                 stationsMarker = bool.Parse(main.dataGridView2["STATION MARKER", row].Value.ToString());
 
                 UpdateDelegations();
@@ -113,10 +113,10 @@ namespace OrienteeringStation
                 NUMBER.Text = number.ToString();
                 RANK.Text = rank;
                 YEAR.Text = year;
-                POL.Text = pol.ToString();
+                POL.Text = pol;
                 GROUP.Text = group;
                 COMMAND.Text = command;
-                UID.Text = uid.ToString();
+                UID.Text = uid;
                 TIMESTART.Text = timeStart.ToString("HH:mm:ss");
                 StationsMarker.Checked = stationsMarker;
             }

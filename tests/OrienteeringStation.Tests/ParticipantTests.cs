@@ -222,6 +222,17 @@ namespace OrienteeringStation.Tests
                 Assert.Equal(1L, ui.Scalar("SELECT COUNT(*) FROM users"));
                 Assert.Equal("Иванов Иван", ui.Scalar("SELECT NAME FROM users WHERE NUMBER = 2"));
                 Assert.True(edit.IsDisposed);
+
+                ui.Sql("INSERT INTO users VALUES ('Орлов,Орлова', 3, 'I,II', '1990,1991', 'М,Ж', 'M21', 'Клуб', 780, '10:02:00', 'False', 'False', '2');");
+                ui.Form.loadData2();
+                Ui.Select(ui.Form.dataGridView2, ("NAME", 1));
+                ui.Click("EditRow_Click");
+                edit = ui.Owned<EditRowUser>();
+                Application.DoEvents();
+                Assert.Equal("Орлов,Орлова", Ui.Part<TextBox>(edit, "NAME").Text);
+                Assert.Equal("780", Ui.Part<TextBox>(edit, "UID").Text);
+                Assert.Equal("10:02:00", Ui.Part<MaskedTextBox>(edit, "TIMESTART").Text);
+                edit.Close();
             }
         }
 
