@@ -83,8 +83,9 @@ namespace OrienteeringStation
                 main.loadData3();
                 Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -177,8 +178,10 @@ namespace OrienteeringStation
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
             }
         }
 

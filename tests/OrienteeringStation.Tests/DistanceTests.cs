@@ -111,6 +111,13 @@ namespace OrienteeringStation.Tests
                 Assert.Equal("00\\,00", box.Mask);
                 Ui.Invoke(form, "OK_Click", null, EventArgs.Empty);
                 Assert.Equal("31|32|", Row(ui, "M21"));
+
+                ui.Click("EditRow_Click");
+                form = ui.Owned<EditSettings>();
+                Application.DoEvents();
+                ui.Click("отключитьБДToolStripMenuItem_Click");
+                ui.Answering(() => Ui.Invoke(form, "OK_Click", null, EventArgs.Empty), DialogResult.OK);
+                Assert.Contains(ui.Messages, m => m.StartsWith("Ошибка!"));
             }
         }
 
@@ -183,6 +190,9 @@ namespace OrienteeringStation.Tests
                 ui.Answering(() => ui.Click("button10_Click"), DialogResult.Yes);
                 Assert.Equal(0L, ui.Scalar("SELECT COUNT(*) FROM settings"));
                 Assert.Equal(2, ui.Form.dataGridView3.ColumnCount);
+                ui.Answering(() => { ui.Click("EditRow_Click"); Application.DoEvents(); }, DialogResult.OK);
+                Assert.Contains(ui.Messages, m => m.StartsWith("Ошибка!"));
+                Assert.Empty(ui.Form.OwnedForms.OfType<EditSettings>());
                 Ui.Invoke(add, "timer1_Tick", null, EventArgs.Empty);
                 Assert.Empty(Ui.Part<ComboBox>(add, "Group").Items);
                 add.Close();
