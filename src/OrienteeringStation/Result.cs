@@ -35,16 +35,16 @@ namespace OrienteeringStation
         {
             Rectangle r = tabControl1.ClientRectangle;
 
-            StringFormat sf = new StringFormat();
+            using StringFormat sf = new StringFormat();
             sf.LineAlignment = StringAlignment.Center;
             sf.Alignment = StringAlignment.Center;
 
-            SolidBrush br_header = new SolidBrush(Color.FromArgb(43, 43, 43));
+            using SolidBrush br_header = new SolidBrush(Color.FromArgb(43, 43, 43));
             e.Graphics.FillRectangle(br_header, r);
 
-            SolidBrush br;
+            Brush br;
             Font fnt = e.Font;
-            Brush selectbrush = new SolidBrush(Color.FromArgb(251, 199, 24));
+            using Brush selectbrush = new SolidBrush(Color.FromArgb(251, 199, 24));
 
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
@@ -53,12 +53,12 @@ namespace OrienteeringStation
                 if (sel)
                 {
                     e.Graphics.FillRectangle(selectbrush, tabControl1.GetTabRect(i));
-                    br = new SolidBrush(Color.Black);
+                    br = Brushes.Black;
                     e.Graphics.DrawString(tabControl1.TabPages[i].Text, fnt, br, tr, sf);
                 }
                 else
                 {
-                    br = new SolidBrush(Color.White);
+                    br = Brushes.White;
                     e.Graphics.DrawString(tabControl1.TabPages[i].Text, fnt, br, tr, sf);
                 }
             }
@@ -103,8 +103,9 @@ namespace OrienteeringStation
                 }
                 TabLoad();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
             }
         }

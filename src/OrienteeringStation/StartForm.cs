@@ -278,14 +278,14 @@ namespace OrienteeringStation
         private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
         {
             Rectangle r = tabControl1.ClientRectangle;
-            StringFormat stringFormat = new StringFormat();
+            using StringFormat stringFormat = new StringFormat();
             stringFormat.LineAlignment = StringAlignment.Center;
             stringFormat.Alignment = StringAlignment.Center;
-            SolidBrush brush1 = new SolidBrush(Color.FromArgb(43, 43, 43));
+            using SolidBrush brush1 = new SolidBrush(Color.FromArgb(43, 43, 43));
             e.Graphics.FillRectangle(brush1, r);
-            SolidBrush brush;
+            Brush brush;
             Font font = e.Font;
-            Brush brush2 = new SolidBrush(Color.FromArgb(251, 199, 24));
+            using Brush brush2 = new SolidBrush(Color.FromArgb(251, 199, 24));
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
                 bool Check = tabControl1.SelectedIndex == i;
@@ -294,12 +294,12 @@ namespace OrienteeringStation
                 if (Check == true)
                 {
                     e.Graphics.FillRectangle(brush2, rect);
-                    brush = new SolidBrush(Color.Black);
+                    brush = Brushes.Black;
                     e.Graphics.DrawString(tabControl1.TabPages[i].Text, font, brush, rectangl, stringFormat);
                 }
                 else
                 {
-                    brush = new SolidBrush(Color.White);
+                    brush = Brushes.White;
                     e.Graphics.DrawString(tabControl1.TabPages[i].Text, font, brush, rectangl, stringFormat);
                 }
             }

@@ -379,6 +379,10 @@ namespace OrienteeringStation.Tests
                 Assert.StartsWith("150", places[8, 1].Value.ToString());
                 Assert.Equal("-", places[7, 2].Value);
                 window.Close();
+
+                ui.Sql("INSERT INTO result (NUMBER, NAME, UID, [GROUP], TIME, RESULT) VALUES (9, 'Гость', 999, 'M21', '00:40:00.00', 'OK');");
+                ui.Answering(() => { ui.Click("toolStripButton1_Click"); Application.DoEvents(); }, DialogResult.OK);
+                Assert.Contains(ui.Messages, m => m.StartsWith("Ошибка!"));
             }
         }
 
