@@ -236,6 +236,7 @@ namespace OrienteeringStation
                     }
                     else
                     {                        
+                        Print.Visible = false;
                         return;
                     }
 
@@ -251,9 +252,10 @@ namespace OrienteeringStation
                     Print.Visible = false;               
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 Print.Visible = false;
+                MessageBox.Show(ex.Message, "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -420,11 +422,12 @@ namespace OrienteeringStation
 
                     try
                     {
-                        float szy = float.Parse("14,3") * (StringCount + 6);
+                        float szy = 14.3f * (StringCount + 6);
                         float tom = 110 + szy;                        
 
-                        float width = Image.FromFile(Settings.Default.ImageDown).Width;
-                        float height = Image.FromFile(Settings.Default.ImageDown).Height;
+                        using Image image = Image.FromFile(Settings.Default.ImageDown);
+                        float width = image.Width;
+                        float height = image.Height;
 
                         if (width > 180)
                         {
@@ -433,7 +436,7 @@ namespace OrienteeringStation
                             height *= k;
                         }                        
 
-                        e.Graphics.DrawImage(Image.FromFile(Settings.Default.ImageDown), 0, tom, width, height);
+                        e.Graphics.DrawImage(image, 0, tom, width, height);
                     }
                     catch
                     {

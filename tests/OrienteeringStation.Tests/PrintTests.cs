@@ -29,7 +29,7 @@ namespace OrienteeringStation.Tests
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder, "*.pdf");
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
                 using (Ui ui = ResultTests.Event())
@@ -48,6 +48,8 @@ namespace OrienteeringStation.Tests
                     ResultTests.Read(ui, "778,31,32,33,10:10:00,10:20:00,10:46:00,;");
                     ResultTests.Read(ui, "777,31,32,33,10:10:00,10:20:00,10:30:00,;");
                     Ui.Select(ui.Form.dataGridView1, ("NAME", ui.Form.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NUMBER"].Value.ToString() == "1").Index));
+                    ui.Answering(() => ui.Click("PrintSplits_Click"), DialogResult.Cancel);
+                    Assert.False(ui.Get<ToolStripStatusLabel>("Print").Visible);
                     ui.Answering(() => ui.Click("PrintSplits_Click"), DialogResult.OK);
                     Assert.Same(ui.Form.printDialog1, Properties.Settings.Default.PrinerDialogSettings);
 
@@ -83,6 +85,13 @@ namespace OrienteeringStation.Tests
             }
             Assert.DoesNotContain("Сидоров", text);
             Assert.Contains("image", Run("pdfimages", "-list \"" + pdf + "\""));
+            string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
+            Run("pdftoppm", "-r 72 -png -singlefile \"" + pdf + "\" \"" + png + "\"");
+            using (Bitmap page = new Bitmap(png + ".png"))
+            {
+                int logoTop = Enumerable.Range(0, page.Height).First(y => Enumerable.Range(5, 100).All(x => page.GetPixel(x, y).R < 128));
+                Assert.True(logoTop < 300, "the logo stands right under the card's text, not at " + logoTop + " of " + page.Height);
+            }
         }
     }
 }
