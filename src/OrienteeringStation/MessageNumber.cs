@@ -42,7 +42,9 @@ namespace OrienteeringStation
             this.command.Parameters.AddWithValue("@uid", UID);
             this.command.ExecuteNonQuery();
             this.DataSet = new DataSet();
-            new SQLiteDataAdapter(this.command).Fill(this.DataSet, "users");
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(this.command))
+                adapter.Fill(this.DataSet, "users");
+            this.command.Dispose();
             for (int index = 0; index < this.DataSet.Tables["users"].Rows.Count; ++index)
             {
                 this.txtResult.Items.Add(this.DataSet.Tables["users"].Rows[index]["NUMBER"].ToString());
